@@ -25,7 +25,7 @@ namespace ObviLio
 
     internal enum EdgeState
     {
-        None, Coast, Mountain
+        None, Coast, Mountain, Water
     }
 
     internal enum DFMapTiles

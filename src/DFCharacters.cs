@@ -21,7 +21,7 @@ namespace ObviLio
             // Each Point is a cell position in a 16-by-16 glyph sheet, with column and row both in
             // 0..15, paired with its foreground colour.
             tileDefs.Add(DFMapTiles.SeaWater, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(7, 15), DFColors.Blue) }));
-            tileDefs.Add(DFMapTiles.Lake, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(14, 7), DFColors.Blue) }));
+            tileDefs.Add(DFMapTiles.FreshWater, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(14, 7), DFColors.Blue) }));
             tileDefs.Add(DFMapTiles.BadlandsA, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(14, 6), DFColors.LightGray), new CoordColor(new System.Drawing.Point(15, 14), DFColors.Brown) }));
             tileDefs.Add(DFMapTiles.BadlandsB, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(11, 15), DFColors.Brown), new CoordColor(new System.Drawing.Point(6, 5), DFColors.Brown) }));
             tileDefs.Add(DFMapTiles.Forest, new TileInfo(new List<CoordColor>() { new CoordColor(new System.Drawing.Point(8, 1), DFColors.Green), new CoordColor(new System.Drawing.Point(7, 1), DFColors.Green) }));

@@ -193,6 +193,12 @@ namespace ObviLio
             AppendAllEdits(maps);
         }
 
+        public void AppendAllEdits(Map map1, Map map2)
+        {
+            Map[] maps = { map1, map2 };
+            AppendAllEdits(maps);
+        }
+
         public void AppendAllEdits(Map[] maps)
         {
             for (int i = undoStack.Count - 1; i >= 0; i--)

@@ -12,6 +12,46 @@ namespace ObviLio
 {
     public partial class Form1 : Form
     {
+        private const string progName = "ObviLio";
+        private int width;
+        private int height;
+        private FinalElevationMap finalElevationMap;
+        private RainfallMap rainfallMap;
+        private TemperatureMap temperatureMap;
+        private DrainageMap drainageMap;
+        private VolcanismMap volcanismMap;
+        private SavageryMap savageryMap;
+        private WorldGenFileManager worldGenFileManager;
+        private BrushSettings brushSettings;
+        private Cursor reticleSmall;
+        private Cursor reticleLarge;
+        private Point oldMouseLoc;
+        private bool settingGradCenter;
+        private DFCharacters tileHelper;
+        private Bitmap biomeBitmap;
+        private int biomeZoomLevel;
+        private int tileWidth;
+        private int tileHeight;
+        private Bitmap bitmapCharSet;
+        private string artFileName;
+        private System.Windows.Forms.Timer autoSaveTimer;
+        private string autoSaveFileName;
+        private string settingsFileName;
+        private string saveDirectory;
+        private string currentMapSetFileName;
+
+        private bool DocumentDirty { get; set; }
+
+        /// <summary>
+        /// The tag catalogue is read here, before Form1_Load builds the first parameter set from it.
+        /// </summary>
+        public Form1()
+        {
+            InitializeComponent();
+            worldGenFileManager = new WorldGenFileManager();
+            worldGenFileManager.ReadWorldGenXML();
+        }
+
         /// <summary>
         /// Order matters here. The parameter set must exist before its masks are set, and the
         /// cursors must be loaded before any picture box is given one. InitializeMapSet has to run

@@ -313,9 +313,9 @@ namespace ObviLio
         {
           expandedMap.SetMapData(x, y, expandedMap.GetMapData(borderWidth, y));
         }
-        for (int x = expandedMap.Width - borderWidth - 1; x < expandedMap.Width; x++)
+        for (int x = expandedMap.Width - borderWidth; x < expandedMap.Width; x++)
         {
-          expandedMap.SetMapData(x, y, expandedMap.GetMapData(expandedMap.Width - (2 * borderWidth) - 1, y));
+          expandedMap.SetMapData(x, y, expandedMap.GetMapData(expandedMap.Width - borderWidth - 1, y));
         }
       }
 

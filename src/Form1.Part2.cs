@@ -1,0 +1,9 @@
+namespace ObviLio
+{
+    partial class Form1
+    {
+        private void InitializeComponentPart2()
+        {
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// STUB: replaced by the SavageryMap helper
+using System.IO;
+using System.Windows.Forms;
+namespace ObviLio
+{
+    class SavageryMap : Map
+    {
+        public SavageryMap(int width, int height, FinalElevationMap elevations) : base(width, height) { }
+        public EditManager EditManager { get { return null; } }
+        public NoiseMap NoiseMap { get { return null; } }
+        public int ZoomFactor { get; set; }
+        public bool IsInitialized { get { return false; } }
+        public bool IsGradientInitialized { get { return false; } }
+        public void CombineMaps() { }
+        public void DrawSavageryMap(PictureBox p) { }
+        public void DrawGradientMap(PictureBox p) { }
+        public new void ToStream(Stream s) { }
+        public static SavageryMap FromStream(Stream s, FinalElevationMap e) { return null; }
+    }
+}

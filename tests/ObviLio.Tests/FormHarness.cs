@@ -1,0 +1,76 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ObviLio.Tests
+{
+    /// <summary>
+    /// Starts Form1 as Program does and reaches its private members by name, so tests run the
+    /// program's own handlers.
+    /// </summary>
+    internal static class FormHarness
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static Form1 Start()
+        {
+            // WorldGen.xml and ParamSchema.xsd are opened from the working folder, as beside the exe.
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            Type type = target.GetType();
+            FieldInfo field = type.GetField(name, Members);
+            if (field != null)
+            {
+                return (T)field.GetValue(target);
+            }
+            return (T)type.GetProperty(name, Members).GetValue(target, null);
+        }
+
+        public static void Set(object target, string name, object value)
+        {
+            Type type = target.GetType();
+            FieldInfo field = type.GetField(name, Members);
+            if (field != null)
+            {
+                field.SetValue(target, value);
+                return;
+            }
+            type.GetProperty(name, Members).SetValue(target, value, null);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(name, Members).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                throw e.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Runs an EventHandler-shaped handler of the form, as a click or value change would.
+        /// </summary>
+        public static void Raise(Form1 form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+
+        public static void Mouse(Form1 form, string handler, MouseButtons button, int x, int y)
+        {
+            Call(form, handler, form, new MouseEventArgs(button, 1, x, y, 0));
+        }
+    }
+}
