@@ -1651,6 +1651,7 @@ namespace ObviLio
             0,
             0,
             65536});
+            this.upDownBrushEffect.ValueChanged += new System.EventHandler(this.upDownBrushEffect_ValueChanged);
         }
     
         private System.Windows.Forms.TabControl tabControl1;

@@ -11,6 +11,8 @@ namespace ObviLio
         public int ZoomFactor { get; set; }
         public bool IsInitialized { get { return false; } }
         public bool IsGradientInitialized { get { return false; } }
+        public double BenignThreshold { get { return 0; } }
+        public double NeutralThreshold { get { return 0; } }
         public void CombineMaps() { }
         public void DrawSavageryMap(PictureBox p) { }
         public void DrawGradientMap(PictureBox p) { }

@@ -16,6 +16,9 @@ namespace ObviLio
         public double VolcanoPercent { get; set; }
         public double CuspHighLevel { get; set; }
         public double CuspLowLevel { get; set; }
+        public double VolcZeroThreshold { get { return 0; } }
+        public double IgneousThreshold { get { return 0; } }
+        public double VolcanoThreshold { get { return 0; } }
         public int CuspWeight { set { } }
         public int NoiseWeight { set { } }
         public void CombineMaps() { }
