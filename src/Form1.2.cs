@@ -164,6 +164,155 @@ namespace ObviLio
 			}
 		}
 
+		/// <summary>
+		/// Makes the chosen param set the current one. The CurrentParamSet setter refreshes the tag
+		/// editor; the rest of the param set controls are synced here. An index of -1 (the list was
+		/// just cleared, or a new name is being typed) selects no set.
+		/// </summary>
+		private void comboBoxParamSetName_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(comboBoxParamSetName.SelectedIndex < 0)
+			{
+				return;
+			}
+
+			worldGenFileManager.CurrentParamSet = worldGenFileManager.ParamSets[comboBoxParamSetName.SelectedIndex];
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// Deletes the current param set and shows the first one. The last set is never deleted,
+		/// since the program always needs one.
+		/// </summary>
+		private void buttonDeleteParamSet_Click(object sender, System.EventArgs e)
+		{
+			if(worldGenFileManager.ParamSets.Count < 2)
+			{
+				return;
+			}
+
+			worldGenFileManager.DeleteCurrentParamSet();
+			comboBoxParamSetName.Items.Clear();
+			foreach(ParamSet set in worldGenFileManager.ParamSets)
+			{
+				comboBoxParamSetName.Items.Add(set.Title);
+			}
+			comboBoxParamSetName.SelectedIndex = 0;
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// The items are the DF map sizes as text. An index of -1 (a size that is not in the list)
+		/// leaves the set's size as it is.
+		/// </summary>
+		private void comboBoxMapSizeX_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(comboBoxMapSizeX.SelectedIndex >= 0)
+			{
+				worldGenFileManager.CurrentParamSet.SizeX = int.Parse((string)comboBoxMapSizeX.SelectedItem);
+			}
+		}
+
+		private void comboBoxMapSizeY_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if(comboBoxMapSizeY.SelectedIndex >= 0)
+			{
+				worldGenFileManager.CurrentParamSet.SizeY = int.Parse((string)comboBoxMapSizeY.SelectedItem);
+			}
+		}
+
+		/// <summary>
+		/// Builds the tag editor once: one TagControl per General, Generation and Rejection tag,
+		/// stacked on the page for its category. The other categories are edited through the name,
+		/// size and map controls.
+		/// </summary>
+		private void BuildTagControls()
+		{
+			for(int i=0;i<worldGenFileManager.Tags.Count;++i)
+			{
+				TabPage page;
+				switch(worldGenFileManager.Tags[i].Category)
+				{
+					case WorldGenCategory.General:
+						page = tabPageGeneral;
+						break;
+					case WorldGenCategory.Generation:
+						page = tabPageGeneration;
+						break;
+					case WorldGenCategory.Rejection:
+						page = tabPageRejection;
+						break;
+					default:
+						continue;
+				}
+
+				// TagControl never positions itself, so each one goes just below the last one on
+				// its page.
+				int top = 3;
+				if(page.Controls.Count > 0)
+				{
+					top = page.Controls[page.Controls.Count-1].Bottom + 2;
+				}
+
+				TagControl tagControl = new TagControl(worldGenFileManager, i, toolTip1);
+				tagControl.Location = new Point(3, top);
+				page.Controls.Add(tagControl);
+				worldGenFileManager.TagControls.Add(tagControl);
+			}
+		}
+
+		/// <summary>
+		/// Shows the current param set in the param set controls. Each control's handler writes back
+		/// the value it is given, which leaves the set unchanged.
+		/// </summary>
+		private void SyncParameterSetToUI()
+		{
+			ParamSet paramSet = worldGenFileManager.CurrentParamSet;
+
+			// Before the first import the name list is empty and there is nothing to select.
+			if(comboBoxParamSetName.Items.Count > 0)
+			{
+				comboBoxParamSetName.SelectedIndex = worldGenFileManager.ParamSets.IndexOf(paramSet);
+			}
+			comboBoxMapSizeX.SelectedIndex = comboBoxMapSizeX.Items.IndexOf(paramSet.SizeX.ToString());
+			comboBoxMapSizeY.SelectedIndex = comboBoxMapSizeY.Items.IndexOf(paramSet.SizeY.ToString());
+			checkBoxPWElevMap.Checked = paramSet.usingPWElevMap;
+			checkBoxPWRainfallMap.Checked = paramSet.usingPWRainMap;
+			checkBoxPWTempMap.Checked = paramSet.usingPWTemperatureMap;
+			checkBoxPWDrainMap.Checked = paramSet.usingPWDrainMap;
+			checkBoxPWVolcMap.Checked = paramSet.usingPWVolcMap;
+			checkBoxPWSavMap.Checked = paramSet.usingPWSavMap;
+
+			foreach(TagControl tagControl in worldGenFileManager.TagControls)
+			{
+				tagControl.UpdateValue();
+			}
+		}
+
+		/// <summary>
+		/// Tints the argument controls of each tag the current set writes to the file, so the tags
+		/// in use stand out from the ones left out.
+		/// </summary>
+		private void ColorizeControls()
+		{
+			foreach(TagControl tagControl in worldGenFileManager.TagControls)
+			{
+				Color color = SystemColors.Window;
+				if(worldGenFileManager.CurrentParamSet.Tags[tagControl.TagIndex].Used)
+				{
+					color = Color.PaleGreen;
+				}
+
+				foreach(ArgumentControl argumentControl in tagControl.ArgumentControls)
+				{
+					argumentControl.Color = color;
+				}
+			}
+		}
+
 		private void ClearBiomeLabels()
 		{
 			this.labelBiomeDFElev.BackColor = Color.OrangeRed;
