@@ -64,6 +64,9 @@ namespace ObviLio
             width = 257;
             height = 257;
             this.Text = progName;
+            // Built before the first set is made current, so the CurrentParamSet setter refreshes
+            // them.
+            BuildTagControls();
             // Later code reads CurrentParamSet and ParamSets[0] without checking, so one entry
             // must exist from the start.
             worldGenFileManager.ParamSets.Add(new ParamSet(worldGenFileManager.Tags)); //we always need at least 1 parameterset
