@@ -764,6 +764,12 @@ namespace ObviLio
                 worldGenFileManager.WorldGenFilePath = ofd.FileName;
                 worldGenFileManager.ParamSets.Clear();
                 worldGenFileManager.ReadWorldGenFile();
+                // A file with no set in it (not a world_gen file) keeps the current set as the
+                // only one, so the code below and the rest of the program still have a set.
+                if (worldGenFileManager.ParamSets.Count == 0)
+                {
+                    worldGenFileManager.ParamSets.Add(worldGenFileManager.CurrentParamSet);
+                }
                 comboBoxParamSetName.Enabled = true;
                 buttonDeleteParamSet.Enabled = true;
                 comboBoxParamSetName.Items.Clear();
