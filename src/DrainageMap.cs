@@ -43,6 +43,9 @@ namespace ObviLio
         public double DunePercent { get { return dunePercent; } set { dunePercent = value; } }
         public double RockPercent { get { return rockPercent; } set { rockPercent = value; } }
         public double HillsPercent { get { return hillsPercent; } set { hillsPercent = value; } }
+        public double DuneThreshold { get { return duneThreshold; } }
+        public double RockThreshold { get { return rockThreshold; } }
+        public double HillsThreshold { get { return hillsThreshold; } }
         /// <summary>
         /// Trackbar integers map to weights at one hundredth, so a value of 9 gives 0.09.
         /// </summary>

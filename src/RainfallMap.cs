@@ -75,6 +75,18 @@ namespace ObviLio
       get { return forestPercent; }
       set { forestPercent = value; }
     }
+    public double DesertThreshold
+    {
+      get { return desertThreshold; }
+    }
+    public double GrassThreshold
+    {
+      get { return grassThreshold; }
+    }
+    public double ForestThreshold
+    {
+      get { return forestThreshold; }
+    }
 
     /// <summary>
     /// Slider value is scaled by 0.01, so 9 gives a noise weight of 0.09.

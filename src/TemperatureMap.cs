@@ -185,6 +185,46 @@ namespace ObviLio
             }
         }
 
+        public double FreezingThreshold
+        {
+            get
+            {
+                return freezingThreshold;
+            }
+        }
+
+        public double TemperateThreshold
+        {
+            get
+            {
+                return temperateThreshold;
+            }
+        }
+
+        public double WarmThreshold
+        {
+            get
+            {
+                return warmThreshold;
+            }
+        }
+
+        public double HotThreshold
+        {
+            get
+            {
+                return hotThreshold;
+            }
+        }
+
+        public double ScorchingThreshold
+        {
+            get
+            {
+                return scorchingThreshold;
+            }
+        }
+
         /// <summary>
         /// Takes a trackbar value from 0 to 100 and scales it by ampScale. For example, 75 gives a
         /// weight of 0.75.
