@@ -78,6 +78,401 @@ namespace ObviLio
 		}
 
 		/// <summary>
+		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the elevation map.
+		/// </summary>
+		private void checkBoxPWElevMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxPWElevMap.Checked == worldGenFileManager.CurrentParamSet.usingPWElevMap)
+			{
+				return;
+			}
+
+			if(checkBoxPWElevMap.Checked)
+			{
+				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
+				double pwMapRatio = GetMapAspectRatio(width,height);
+				if(dfMapRatio != pwMapRatio)
+				{
+					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
+						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
+						" set so that they match.");
+					checkBoxPWElevMap.Checked = false;
+					return;
+				}
+
+				if(worldGenFileManager.CurrentParamSet.usingElevMap)
+				{
+					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
+						" pre-set map data attached to it. Are you sure you want to discard it?",
+						"Use PW Map",
+						MessageBoxButtons.YesNo);
+					if(result == DialogResult.No)
+					{
+						checkBoxPWElevMap.Checked = false;
+						return;
+					}
+				}
+				worldGenFileManager.CurrentParamSet.usingPWElevMap = true;
+				worldGenFileManager.CurrentParamSet.usingElevMap = true;
+				SetRejectionParameters();
+				ExportElevationMap();
+			}
+			else
+			{
+				worldGenFileManager.CurrentParamSet.usingPWElevMap = false;
+			}
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the rainfall map.
+		/// </summary>
+		private void checkBoxPWRainfallMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxPWRainfallMap.Checked == worldGenFileManager.CurrentParamSet.usingPWRainMap)
+			{
+				return;
+			}
+
+			if(checkBoxPWRainfallMap.Checked)
+			{
+				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
+				double pwMapRatio = GetMapAspectRatio(width,height);
+				if(dfMapRatio != pwMapRatio)
+				{
+					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
+						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
+						" set so that they match.");
+					checkBoxPWRainfallMap.Checked = false;
+					return;
+				}
+
+				if(worldGenFileManager.CurrentParamSet.usingRainMap)
+				{
+					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
+						" pre-set map data attached to it. Are you sure you want to discard it?",
+						"Use PW Map",
+						MessageBoxButtons.YesNo);
+					if(result == DialogResult.No)
+					{
+						checkBoxPWRainfallMap.Checked = false;
+						return;
+					}
+				}
+				worldGenFileManager.CurrentParamSet.usingPWRainMap = true;
+				worldGenFileManager.CurrentParamSet.usingRainMap = true;
+				SetRejectionParameters();
+				ExportRainfallMap();
+			}
+			else
+			{
+				worldGenFileManager.CurrentParamSet.usingPWRainMap = false;
+			}
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the temperature map.
+		/// </summary>
+		private void checkBoxPWTempMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxPWTempMap.Checked == worldGenFileManager.CurrentParamSet.usingPWTemperatureMap)
+			{
+				return;
+			}
+
+			if(checkBoxPWTempMap.Checked)
+			{
+				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
+				double pwMapRatio = GetMapAspectRatio(width,height);
+				if(dfMapRatio != pwMapRatio)
+				{
+					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
+						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
+						" set so that they match.");
+					checkBoxPWTempMap.Checked = false;
+					return;
+				}
+
+				if(worldGenFileManager.CurrentParamSet.usingTemperatureMap)
+				{
+					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
+						" pre-set map data attached to it. Are you sure you want to discard it?",
+						"Use PW Map",
+						MessageBoxButtons.YesNo);
+					if(result == DialogResult.No)
+					{
+						checkBoxPWTempMap.Checked = false;
+						return;
+					}
+				}
+				worldGenFileManager.CurrentParamSet.usingPWTemperatureMap = true;
+				worldGenFileManager.CurrentParamSet.usingTemperatureMap = true;
+				SetRejectionParameters();
+				ExportTemperatureMap();
+			}
+			else
+			{
+				worldGenFileManager.CurrentParamSet.usingPWTemperatureMap = false;
+			}
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the drainage map.
+		/// </summary>
+		private void checkBoxPWDrainMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxPWDrainMap.Checked == worldGenFileManager.CurrentParamSet.usingPWDrainMap)
+			{
+				return;
+			}
+
+			if(checkBoxPWDrainMap.Checked)
+			{
+				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
+				double pwMapRatio = GetMapAspectRatio(width,height);
+				if(dfMapRatio != pwMapRatio)
+				{
+					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
+						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
+						" set so that they match.");
+					checkBoxPWDrainMap.Checked = false;
+					return;
+				}
+
+				if(worldGenFileManager.CurrentParamSet.usingDrainMap)
+				{
+					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
+						" pre-set map data attached to it. Are you sure you want to discard it?",
+						"Use PW Map",
+						MessageBoxButtons.YesNo);
+					if(result == DialogResult.No)
+					{
+						checkBoxPWDrainMap.Checked = false;
+						return;
+					}
+				}
+				worldGenFileManager.CurrentParamSet.usingPWDrainMap = true;
+				worldGenFileManager.CurrentParamSet.usingDrainMap = true;
+				SetRejectionParameters();
+				ExportDrainageMap();
+			}
+			else
+			{
+				worldGenFileManager.CurrentParamSet.usingPWDrainMap = false;
+			}
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the volcanism map.
+		/// </summary>
+		private void checkBoxPWVolcMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if(checkBoxPWVolcMap.Checked == worldGenFileManager.CurrentParamSet.usingPWVolcMap)
+			{
+				return;
+			}
+
+			if(checkBoxPWVolcMap.Checked)
+			{
+				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
+				double pwMapRatio = GetMapAspectRatio(width,height);
+				if(dfMapRatio != pwMapRatio)
+				{
+					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
+						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
+						" set so that they match.");
+					checkBoxPWVolcMap.Checked = false;
+					return;
+				}
+
+				if(worldGenFileManager.CurrentParamSet.usingVolcMap)
+				{
+					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
+						" pre-set map data attached to it. Are you sure you want to discard it?",
+						"Use PW Map",
+						MessageBoxButtons.YesNo);
+					if(result == DialogResult.No)
+					{
+						checkBoxPWVolcMap.Checked = false;
+						return;
+					}
+				}
+				worldGenFileManager.CurrentParamSet.usingPWVolcMap = true;
+				worldGenFileManager.CurrentParamSet.usingVolcMap = true;
+				SetRejectionParameters();
+				ExportVolcanismMap();
+			}
+			else
+			{
+				worldGenFileManager.CurrentParamSet.usingPWVolcMap = false;
+			}
+
+			ColorizeControls();
+			SyncParameterSetToUI();
+		}
+
+		/// <summary>
+		/// Sea, land and mountains go to DF's 0..99, 100..299 and 300..400, the bands the biome
+		/// preview reads as water, land and mountain.
+		/// </summary>
+		private void ExportElevationMap()
+		{
+			// A map that was never generated has nothing to export, so the set keeps what it had.
+			if(this.finalElevationMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.elevationMap = this.ConvertToDFMap(this.finalElevationMap,
+				new double[] {this.finalElevationMap.SeaLevelThreshold,this.finalElevationMap.TreeLineThreshold},
+				new int[,] {{0,99},{100,299},{300,400}});
+		}
+
+		/// <summary>
+		/// Desert, grass, shrub and forest go to the preview's rainfall bands below 10, 10..32,
+		/// 33..65 and 66 up.
+		/// </summary>
+		private void ExportRainfallMap()
+		{
+			if(this.rainfallMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.rainfallMap = this.ConvertToDFMap(this.rainfallMap,
+				new double[] {this.rainfallMap.DesertThreshold,this.rainfallMap.GrassThreshold,this.rainfallMap.ForestThreshold},
+				new int[,] {{0,9},{10,32},{33,65},{66,100}});
+		}
+
+		/// <summary>
+		/// The preview only tells frozen (below -5, tundra and glacier) from temperate and hot
+		/// (75 up), so PW's freezing band lies under -5, its cold, temperate and warm bands share
+		/// 0..74, and its hot and scorching bands lie above 74.
+		/// </summary>
+		private void ExportTemperatureMap()
+		{
+			if(this.temperatureMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.temperatureMap = this.ConvertToDFMap(this.temperatureMap,
+				new double[] {this.temperatureMap.FreezingThreshold,this.temperatureMap.TemperateThreshold,
+					this.temperatureMap.WarmThreshold,this.temperatureMap.HotThreshold,this.temperatureMap.ScorchingThreshold},
+				new int[,] {{-25,-6},{0,24},{25,49},{50,74},{75,89},{90,100}});
+		}
+
+		/// <summary>
+		/// Dunes, rocky ground, hills and the highest drainage go to the preview's drainage bands
+		/// below 33, 33..49, 50..65 and 66 up.
+		/// </summary>
+		private void ExportDrainageMap()
+		{
+			if(this.drainageMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.drainageMap = this.ConvertToDFMap(this.drainageMap,
+				new double[] {this.drainageMap.DuneThreshold,this.drainageMap.RockThreshold,this.drainageMap.HillsThreshold},
+				new int[,] {{0,32},{33,49},{50,65},{66,100}});
+		}
+
+		/// <summary>
+		/// Below the zero threshold is 0, up to igneous is 1..65, up to volcano is 66..99 and the
+		/// rest is 100, the top of DF's volcanism range.
+		/// </summary>
+		private void ExportVolcanismMap()
+		{
+			if(this.volcanismMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.volcanismMap = this.ConvertToDFMap(this.volcanismMap,
+				new double[] {this.volcanismMap.VolcZeroThreshold,this.volcanismMap.IgneousThreshold,this.volcanismMap.VolcanoThreshold},
+				new int[,] {{0,0},{1,65},{66,99},{100,100}});
+		}
+
+		/// <summary>
+		/// Benign, neutral and savage go to 0..32, 33..65 and 66..100; the preview draws the
+		/// savage tiles from 66.
+		/// </summary>
+		private void ExportSavageryMap()
+		{
+			if(this.savageryMap.IsInitialized == false)
+			{
+				return;
+			}
+			this.worldGenFileManager.CurrentParamSet.savageryMap = this.ConvertToDFMap(this.savageryMap,
+				new double[] {this.savageryMap.BenignThreshold,this.savageryMap.NeutralThreshold},
+				new int[,] {{0,32},{33,65},{66,100}});
+		}
+
+		/// <summary>
+		/// Shrinks a PW map to the param set's size and turns each 0..1 value into a DF value.
+		/// thresholds are the map's band limits in rising order, and bands holds one more
+		/// {low,high} pair than that. A value keeps its place inside its band, so for example a
+		/// value halfway between the first two thresholds lands halfway through the second band.
+		/// </summary>
+		private int[,] ConvertToDFMap(Map map, double[] thresholds, int[,] bands)
+		{
+			int sizeX = this.worldGenFileManager.CurrentParamSet.SizeX;
+			int sizeY = this.worldGenFileManager.CurrentParamSet.SizeY;
+			Map smallMap = Map.ShrinkMap(map,sizeX,sizeY);
+			int[,] dfMap = new int[sizeX,sizeY];
+			for(int y=0;y<sizeY;++y)
+			{
+				for(int x=0;x<sizeX;++x)
+				{
+					double val = smallMap.GetMapData(x,y);
+					int band = 0;
+					while(band < thresholds.Length && val >= thresholds[band])
+					{
+						band++;
+					}
+					double min = (band == 0) ? 0 : thresholds[band-1];
+					double max = (band == thresholds.Length) ? 1 : thresholds[band];
+					double location = ColorHelper.GetNormalizedValue(val,min,max);
+					// Each whole DF value gets an equal share of the band; location 1 would step
+					// past the band's top, so it is held there.
+					int low = bands[band,0];
+					int high = bands[band,1];
+					dfMap[x,y] = Math.Min(high,low + (int)(location*(high-low+1)));
+				}
+			}
+			return dfMap;
+		}
+
+		/// <summary>
+		/// A world shaped by painted maps may fall short of the counts DF checks before it keeps a
+		/// world, and would then be rejected over and over. Every rejection tag is a minimum count,
+		/// so each one is switched on with all its arguments at the lowest value allowed.
+		/// </summary>
+		private void SetRejectionParameters()
+		{
+			for(int i=0;i<worldGenFileManager.Tags.Count;++i)
+			{
+				if(worldGenFileManager.Tags[i].Category != WorldGenCategory.Rejection)
+				{
+					continue;
+				}
+				ParamTag paramTag = worldGenFileManager.CurrentParamSet.Tags[i];
+				paramTag.Used = true;
+				for(int a=0;a<paramTag.ArgumentList.Count;++a)
+				{
+					paramTag.ArgumentList[a].NumericValue = worldGenFileManager.Tags[i].ArgumentList[a].Min;
+				}
+			}
+		}
+
+		/// <summary>
 		/// Return either selects an existing entry whose trimmed text matches, or offers to create
 		/// a new param set under that name.
 		/// </summary>
