@@ -1,4 +1,5 @@
 // STUB: replaced by the SavageryMap helper
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 namespace ObviLio
@@ -13,6 +14,12 @@ namespace ObviLio
         public bool IsGradientInitialized { get { return false; } }
         public double BenignThreshold { get { return 0; } }
         public double NeutralThreshold { get { return 0; } }
+        public int GradientType { get; set; }
+        public Point HeartLocation { get; set; }
+        public int GradientWeight { set { } }
+        public int NoiseWeight { set { } }
+        public double BenignPercent { get; set; }
+        public double NeutralPercent { get; set; }
         public void CombineMaps() { }
         public void DrawSavageryMap(PictureBox p) { }
         public void DrawGradientMap(PictureBox p) { }
