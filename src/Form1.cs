@@ -932,5 +932,416 @@ namespace ObviLio
                 LoadMapSet(ofd.FileName);
             }
         }
+        /// <summary>
+        /// The first save of a map set has no file name yet, so it asks for one as Save As does.
+        /// </summary>
+        private void saveMapSetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (currentMapSetFileName == "")
+            {
+                saveMapSetAsToolStripMenuItem_Click(sender, e);
+                return;
+            }
+            SaveMapSet(currentMapSetFileName);
+            DocumentDirty = false;
+        }
+        /// <summary>
+        /// The chosen name becomes the current map set, so a later Save writes to it without
+        /// asking. Cancel leaves everything unchanged.
+        /// </summary>
+        private void saveMapSetAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.AddExtension = true;
+            sfd.DefaultExt = ".pwset";
+            sfd.CheckPathExists = true;
+            sfd.Filter = "ObviLio map sets(*.pwset)|*.pwset";
+            DialogResult result = sfd.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                currentMapSetFileName = sfd.FileName;
+                SaveMapSet(currentMapSetFileName);
+                DocumentDirty = false;
+            }
+        }
+        /// <summary>
+        /// 0 minutes turns auto-save off. The choice is written to the settings file, so the next
+        /// start keeps it.
+        /// </summary>
+        private void upDownAutoSaveMinutes_ValueChanged(object sender, EventArgs e)
+        {
+            if (upDownAutoSaveMinutes.Value == 0)
+            {
+                autoSaveTimer.Stop();
+            }
+            else
+            {
+                autoSaveTimer.Interval = (int)upDownAutoSaveMinutes.Value * 60000;
+                autoSaveTimer.Start();
+            }
+            SaveSettingsFile();
+        }
+        /// <summary>
+        /// The biome preview picks up the new set the next time its tab is entered.
+        /// </summary>
+        private void buttonOpenCharSet_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.CheckFileExists = true;
+            ofd.CheckPathExists = true;
+            ofd.Filter = "Bitmaps(*.bmp;*.png)|*.bmp;*.png";
+            DialogResult result = ofd.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                OpenCharacterSet(ofd.FileName);
+                SaveSettingsFile();
+            }
+        }
+        /// <summary>
+        /// The name is only taken when PrepareCharacterSet accepts the bitmap, so a refused file
+        /// never replaces the set in use.
+        /// </summary>
+        private void OpenCharacterSet(string fileName)
+        {
+            Bitmap charSet = (Bitmap)Image.FromFile(fileName);
+            PrepareCharacterSet(charSet);
+            if (bitmapCharSet == charSet)
+            {
+                artFileName = fileName;
+                textBoxCharSetName.Text = artFileName;
+            }
+        }
+        /// <summary>
+        /// The sheet holds 16 x 16 glyph cells. The biome preview divides a cell by up to 4 when
+        /// zoomed out, so a cell under 4 pixels on a side would give tiles of no size.
+        /// </summary>
+        private void PrepareCharacterSet(Bitmap charSet)
+        {
+            if (charSet.Width % 16 != 0 || charSet.Height % 16 != 0 || charSet.Width < 64 || charSet.Height < 64)
+            {
+                MessageBox.Show("A character set must be a 16 x 16 grid of glyphs, each at least 4 x 4 pixels.");
+                return;
+            }
+            if (bitmapCharSet != null)
+            {
+                bitmapCharSet.Dispose();
+            }
+            bitmapCharSet = charSet;
+            tileWidth = charSet.Width / 16;
+            tileHeight = charSet.Height / 16;
+        }
+        /// <summary>
+        /// New or loaded maps hold their own defaults, so the values the controls show are pushed
+        /// into them here, as each control's change handler would, but without combining or
+        /// drawing. The first call comes from Form1_Load before the combo boxes have a selection,
+        /// hence the lower limits on the zooms and gradient types.
+        /// </summary>
+        private void ResetMapSetPropertiesFromUI()
+        {
+            //elev tab
+            finalElevationMap.ZoomFactor = Math.Max(1, comboBoxElevZoom.SelectedIndex + 1);
+            finalElevationMap.SeaLevelPercent = (double)miniTrackbarSeaLevel.Value / 100;
+            finalElevationMap.TreeLinePercent = (double)miniTrackbarTreeLine.Value / 100;
+            finalElevationMap.TurbulanceWeight = miniTrackbarElevTurbWeight.Value;
+            finalElevationMap.NoiseWeight = miniTrackbarElevNoiseWeight.Value;
+            finalElevationMap.TurbulenceMap.FeatureSize = miniTrackbarElevTurbSize.Value;
+            finalElevationMap.TurbulenceMap.Smoothness = miniTrackbarElevTurbSmoothness.Value;
+            finalElevationMap.NoiseMap.FeatureSize = miniTrackbarElevNoiseSize.Value;
+            finalElevationMap.NoiseMap.Smoothness = miniTrackbarElevNoiseSmoothness.Value;
+            finalElevationMap.NoiseMap.UseTurbulence = checkBoxUseTurbForNoise.Checked;
+            finalElevationMap.MinimumOceanSize = (int)upDownLakeSize.Value;
+            finalElevationMap.FillOnPreview = checkBoxFillLakesOnPreview.Checked;
+            // The edge states live in the map, so the coast buttons follow the map rather than
+            // the other way round.
+            SetCoastButtonColors();
+            //rain tab
+            rainfallMap.ZoomFactor = Math.Max(1, comboBoxRainZoom.SelectedIndex + 1);
+            rainfallMap.WindDirectionAngle = angleBox1.Angle;
+            rainfallMap.ShadowWeight = miniTrackbarShadowWeight.Value;
+            rainfallMap.NoiseWeight = miniTrackbarRainNoiseWeight.Value;
+            rainfallMap.NoiseMap.FeatureSize = miniTrackbarRainNoiseSize.Value;
+            rainfallMap.NoiseMap.Smoothness = miniTrackbarRainNoiseSmoothness.Value;
+            rainfallMap.DesertPercent = (double)miniTrackbarDesert.Value * 0.01;
+            rainfallMap.GrassPercent = (double)miniTrackbarGrass.Value * 0.01;
+            rainfallMap.ForestPercent = (double)miniTrackbarForest.Value * 0.01;
+            //temperature tab
+            temperatureMap.ZoomFactor = Math.Max(1, comboBoxTempZoom.SelectedIndex + 1);
+            temperatureMap.PoleDirectionAngle = angleBoxPoleDir.Angle;
+            temperatureMap.GradientType = Math.Max(0, comboBoxTempGradType.SelectedIndex);
+            temperatureMap.HeartLocation = new Point((int)upDownTempGradX.Value, (int)upDownTempGradY.Value);
+            temperatureMap.InvertedMap = checkBoxTempInvert.Checked;
+            temperatureMap.GradientWeight = miniTrackbarTempGradWeight.Value;
+            temperatureMap.NoiseWeight = miniTrackbarTempNoiseWeight.Value;
+            temperatureMap.NoiseMap.FeatureSize = miniTrackbarTempNoiseSize.Value;
+            temperatureMap.NoiseMap.Smoothness = miniTrackbarTempNoiseSmoothness.Value;
+            temperatureMap.FreezingPercent = (double)miniTrackbarTempFreezing.Value * 0.01;
+            temperatureMap.TemperatePercent = (double)miniTrackbarTempTemp.Value * 0.01;
+            temperatureMap.WarmPercent = (double)miniTrackbarTempWarm.Value * 0.01;
+            temperatureMap.HotPercent = (double)miniTrackbarTempHot.Value * 0.01;
+            temperatureMap.ScorchingPercent = (double)miniTrackbarTempScorching.Value * 0.01;
+            //drain tab
+            drainageMap.ZoomFactor = Math.Max(1, comboBoxDrainZoom.SelectedIndex + 1);
+            drainageMap.FilterSize = (int)upDownDrainFilterSize.Value;
+            drainageMap.StdDevWeight = miniTrackbarStdDevWeight.Value;
+            drainageMap.NoiseWeight = miniTrackbarDrainNoiseWeight.Value;
+            drainageMap.NoiseMap.FeatureSize = miniTrackbarDrainNoiseSize.Value;
+            drainageMap.NoiseMap.Smoothness = miniTrackbarDrainNoiseSmoothness.Value;
+            drainageMap.DunePercent = (double)miniTrackbarDune.Value * 0.01;
+            drainageMap.RockPercent = (double)miniTrackbarRocky.Value * 0.01;
+            drainageMap.HillsPercent = (double)miniTrackbarHills.Value * 0.01;
+            //volc tab
+            volcanismMap.ZoomFactor = Math.Max(1, comboBoxVolcZoom.SelectedIndex + 1);
+            volcanismMap.VolcZeroPercent = (double)miniTrackbarVolcZero.Value * 0.01;
+            volcanismMap.IgneousPercent = (double)miniTrackbarVolcIg.Value * 0.01;
+            volcanismMap.VolcanoPercent = (double)numericUpDownVolcanoThresh.Value * 0.01;
+            volcanismMap.CuspHighLevel = miniTrackbarVolcHighCusp.Value * 0.01;
+            volcanismMap.CuspLowLevel = miniTrackbarVolcLowCusp.Value * 0.01;
+            volcanismMap.CuspWeight = miniTrackbarVolcCuspWeight.Value;
+            volcanismMap.NoiseWeight = miniTrackbarVolcNoiseWeight.Value;
+            volcanismMap.NoiseMap.FeatureSize = miniTrackbarVolcNoiseSize.Value;
+            volcanismMap.NoiseMap.Smoothness = miniTrackbarVolcNoiseSmoothness.Value;
+            //savagery tab
+            savageryMap.ZoomFactor = Math.Max(1, comboBoxSavZoom.SelectedIndex + 1);
+            savageryMap.GradientType = Math.Max(0, comboBoxSavGradType.SelectedIndex);
+            savageryMap.HeartLocation = new Point((int)upDownSavHeartX.Value, (int)upDownSavHeartY.Value);
+            savageryMap.GradientWeight = miniTrackbarSavGradWeight.Value;
+            savageryMap.NoiseWeight = miniTrackbarSavNoiseWeight.Value;
+            savageryMap.NoiseMap.FeatureSize = miniTrackbarSavNoiseSize.Value;
+            savageryMap.NoiseMap.Smoothness = miniTrackbarSavNoiseSmoothness.Value;
+            savageryMap.BenignPercent = (double)miniTrackbarSavBenign.Value * 0.01;
+            savageryMap.NeutralPercent = (double)miniTrackbarSavNeutral.Value * 0.01;
+        }
+        /// <summary>
+        /// One colour per edge state: DarkKhaki for none, as the designer starts them, RoyalBlue
+        /// for coast, as the centre button shows when on. A corner takes its two edges' colour
+        /// when they agree and stays DarkKhaki otherwise.
+        /// </summary>
+        private void SetCoastButtonColors()
+        {
+            Color[] stateColors = { Color.DarkKhaki, Color.RoyalBlue, Color.Sienna, Color.Navy };
+            buttonNCoast.BackColor = stateColors[(int)finalElevationMap.EdgeStateNorth];
+            buttonSCoast.BackColor = stateColors[(int)finalElevationMap.EdgeStateSouth];
+            buttonECoast.BackColor = stateColors[(int)finalElevationMap.EdgeStateEast];
+            buttonWCoast.BackColor = stateColors[(int)finalElevationMap.EdgeStateWest];
+            buttonCenterCoast.BackColor = finalElevationMap.CoastCenter ? Color.RoyalBlue : Color.DarkKhaki;
+            buttonNWCorner.BackColor = finalElevationMap.EdgeStateNorth == finalElevationMap.EdgeStateWest ? buttonNCoast.BackColor : Color.DarkKhaki;
+            buttonNECorner.BackColor = finalElevationMap.EdgeStateNorth == finalElevationMap.EdgeStateEast ? buttonNCoast.BackColor : Color.DarkKhaki;
+            buttonSECorner.BackColor = finalElevationMap.EdgeStateSouth == finalElevationMap.EdgeStateEast ? buttonSCoast.BackColor : Color.DarkKhaki;
+            buttonSWCorner.BackColor = finalElevationMap.EdgeStateSouth == finalElevationMap.EdgeStateWest ? buttonSCoast.BackColor : Color.DarkKhaki;
+        }
+        /// <summary>
+        /// Set while LoadUISettings runs, so the handlers it fires do not write the settings file,
+        /// which Form1_Load still holds open at that point.
+        /// </summary>
+        private bool loadingUISettings;
+        /// <summary>
+        /// Creates the save folder on demand, as the auto-save does.
+        /// </summary>
+        private void SaveSettingsFile()
+        {
+            if (loadingUISettings)
+            {
+                return;
+            }
+            if (!Directory.Exists(saveDirectory))
+            {
+                Directory.CreateDirectory(saveDirectory);
+            }
+            FileStream fs = new FileStream(settingsFileName, FileMode.Create);
+            SaveUISettings(fs);
+            fs.Close();
+        }
+        /// <summary>
+        /// The same format ends a map set file and fills the settings file, so the writer is left
+        /// undisposed and the stream open. The order must match LoadUISettings exactly.
+        /// </summary>
+        private void SaveUISettings(Stream s)
+        {
+            BinaryWriter writer = new BinaryWriter(s);
+            //elev tab
+            writer.Write(comboBoxElevZoom.SelectedIndex);
+            writer.Write(miniTrackbarSeaLevel.Value);
+            writer.Write(miniTrackbarTreeLine.Value);
+            writer.Write(miniTrackbarElevTurbWeight.Value);
+            writer.Write(miniTrackbarElevNoiseWeight.Value);
+            writer.Write(miniTrackbarElevTurbSize.Value);
+            writer.Write(miniTrackbarElevTurbSmoothness.Value);
+            writer.Write(miniTrackbarElevNoiseSize.Value);
+            writer.Write(miniTrackbarElevNoiseSmoothness.Value);
+            writer.Write(checkBoxUseTurbForNoise.Checked);
+            writer.Write(upDownLakeSize.Value);
+            writer.Write(checkBoxFillLakesOnPreview.Checked);
+            //rain tab
+            writer.Write(comboBoxRainZoom.SelectedIndex);
+            writer.Write(upDownWindAngle.Value);
+            writer.Write(miniTrackbarShadowWeight.Value);
+            writer.Write(miniTrackbarRainNoiseWeight.Value);
+            writer.Write(miniTrackbarRainNoiseSize.Value);
+            writer.Write(miniTrackbarRainNoiseSmoothness.Value);
+            writer.Write(miniTrackbarDesert.Value);
+            writer.Write(miniTrackbarGrass.Value);
+            writer.Write(miniTrackbarForest.Value);
+            //temperature tab
+            writer.Write(comboBoxTempZoom.SelectedIndex);
+            writer.Write(upDownPoleDir.Value);
+            writer.Write(comboBoxTempGradType.SelectedIndex);
+            writer.Write(upDownTempGradX.Value);
+            writer.Write(upDownTempGradY.Value);
+            writer.Write(checkBoxTempInvert.Checked);
+            writer.Write(miniTrackbarTempGradWeight.Value);
+            writer.Write(miniTrackbarTempNoiseWeight.Value);
+            writer.Write(miniTrackbarTempNoiseSize.Value);
+            writer.Write(miniTrackbarTempNoiseSmoothness.Value);
+            writer.Write(miniTrackbarTempFreezing.Value);
+            writer.Write(miniTrackbarTempTemp.Value);
+            writer.Write(miniTrackbarTempWarm.Value);
+            writer.Write(miniTrackbarTempHot.Value);
+            writer.Write(miniTrackbarTempScorching.Value);
+            //drain tab
+            writer.Write(comboBoxDrainZoom.SelectedIndex);
+            writer.Write(upDownDrainFilterSize.Value);
+            writer.Write(miniTrackbarStdDevWeight.Value);
+            writer.Write(miniTrackbarDrainNoiseWeight.Value);
+            writer.Write(miniTrackbarDrainNoiseSize.Value);
+            writer.Write(miniTrackbarDrainNoiseSmoothness.Value);
+            writer.Write(miniTrackbarDune.Value);
+            writer.Write(miniTrackbarRocky.Value);
+            writer.Write(miniTrackbarHills.Value);
+            //volc tab
+            writer.Write(comboBoxVolcZoom.SelectedIndex);
+            writer.Write(miniTrackbarVolcZero.Value);
+            writer.Write(miniTrackbarVolcIg.Value);
+            writer.Write(numericUpDownVolcanoThresh.Value);
+            writer.Write(miniTrackbarVolcHighCusp.Value);
+            writer.Write(miniTrackbarVolcLowCusp.Value);
+            writer.Write(miniTrackbarVolcCuspWeight.Value);
+            writer.Write(miniTrackbarVolcNoiseWeight.Value);
+            writer.Write(miniTrackbarVolcNoiseSize.Value);
+            writer.Write(miniTrackbarVolcNoiseSmoothness.Value);
+            //savagery tab
+            writer.Write(comboBoxSavZoom.SelectedIndex);
+            writer.Write(comboBoxSavGradType.SelectedIndex);
+            writer.Write(upDownSavHeartX.Value);
+            writer.Write(upDownSavHeartY.Value);
+            writer.Write(miniTrackbarSavGradWeight.Value);
+            writer.Write(miniTrackbarSavNoiseWeight.Value);
+            writer.Write(miniTrackbarSavNoiseSize.Value);
+            writer.Write(miniTrackbarSavNoiseSmoothness.Value);
+            writer.Write(miniTrackbarSavBenign.Value);
+            writer.Write(miniTrackbarSavNeutral.Value);
+            //brush, biome tab and options
+            writer.Write(comboBoxBrushWidth.SelectedIndex);
+            writer.Write(upDownBrushEffect.Value);
+            writer.Write(checkBoxSmoothBrush.Checked);
+            writer.Write(comboBoxBiomeZoom.SelectedIndex);
+            writer.Write(upDownAutoSaveMinutes.Value);
+            writer.Write(artFileName);
+        }
+        /// <summary>
+        /// The controls are set, and their handlers carry the values into the maps. Each band of
+        /// thresholds is set from the lowest up, so any push to a neighbour is overwritten by that
+        /// neighbour's own saved value. Loading is not an edit, so DocumentDirty keeps its value.
+        /// </summary>
+        private void LoadUISettings(Stream s)
+        {
+            BinaryReader reader = new BinaryReader(s);
+            bool dirty = DocumentDirty;
+            loadingUISettings = true;
+            try
+            {
+                //elev tab
+                comboBoxElevZoom.SelectedIndex = reader.ReadInt32();
+                miniTrackbarSeaLevel.Value = reader.ReadInt32();
+                miniTrackbarTreeLine.Value = reader.ReadInt32();
+                miniTrackbarElevTurbWeight.Value = reader.ReadInt32();
+                miniTrackbarElevNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarElevTurbSize.Value = reader.ReadInt32();
+                miniTrackbarElevTurbSmoothness.Value = reader.ReadInt32();
+                miniTrackbarElevNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarElevNoiseSmoothness.Value = reader.ReadInt32();
+                checkBoxUseTurbForNoise.Checked = reader.ReadBoolean();
+                upDownLakeSize.Value = reader.ReadDecimal();
+                // Last of the tab, because the handlers above clear it.
+                checkBoxFillLakesOnPreview.Checked = reader.ReadBoolean();
+                //rain tab
+                comboBoxRainZoom.SelectedIndex = reader.ReadInt32();
+                upDownWindAngle.Value = reader.ReadDecimal();
+                miniTrackbarShadowWeight.Value = reader.ReadInt32();
+                miniTrackbarRainNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarRainNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarRainNoiseSmoothness.Value = reader.ReadInt32();
+                miniTrackbarDesert.Value = reader.ReadInt32();
+                miniTrackbarGrass.Value = reader.ReadInt32();
+                miniTrackbarForest.Value = reader.ReadInt32();
+                //temperature tab
+                comboBoxTempZoom.SelectedIndex = reader.ReadInt32();
+                upDownPoleDir.Value = reader.ReadDecimal();
+                comboBoxTempGradType.SelectedIndex = reader.ReadInt32();
+                upDownTempGradX.Value = reader.ReadDecimal();
+                upDownTempGradY.Value = reader.ReadDecimal();
+                checkBoxTempInvert.Checked = reader.ReadBoolean();
+                miniTrackbarTempGradWeight.Value = reader.ReadInt32();
+                miniTrackbarTempNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarTempNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarTempNoiseSmoothness.Value = reader.ReadInt32();
+                miniTrackbarTempFreezing.Value = reader.ReadInt32();
+                miniTrackbarTempTemp.Value = reader.ReadInt32();
+                miniTrackbarTempWarm.Value = reader.ReadInt32();
+                miniTrackbarTempHot.Value = reader.ReadInt32();
+                miniTrackbarTempScorching.Value = reader.ReadInt32();
+                //drain tab
+                comboBoxDrainZoom.SelectedIndex = reader.ReadInt32();
+                upDownDrainFilterSize.Value = reader.ReadDecimal();
+                miniTrackbarStdDevWeight.Value = reader.ReadInt32();
+                miniTrackbarDrainNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarDrainNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarDrainNoiseSmoothness.Value = reader.ReadInt32();
+                miniTrackbarDune.Value = reader.ReadInt32();
+                miniTrackbarRocky.Value = reader.ReadInt32();
+                miniTrackbarHills.Value = reader.ReadInt32();
+                //volc tab
+                comboBoxVolcZoom.SelectedIndex = reader.ReadInt32();
+                miniTrackbarVolcZero.Value = reader.ReadInt32();
+                miniTrackbarVolcIg.Value = reader.ReadInt32();
+                numericUpDownVolcanoThresh.Value = reader.ReadDecimal();
+                miniTrackbarVolcHighCusp.Value = reader.ReadInt32();
+                miniTrackbarVolcLowCusp.Value = reader.ReadInt32();
+                miniTrackbarVolcCuspWeight.Value = reader.ReadInt32();
+                miniTrackbarVolcNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarVolcNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarVolcNoiseSmoothness.Value = reader.ReadInt32();
+                //savagery tab
+                comboBoxSavZoom.SelectedIndex = reader.ReadInt32();
+                comboBoxSavGradType.SelectedIndex = reader.ReadInt32();
+                upDownSavHeartX.Value = reader.ReadDecimal();
+                upDownSavHeartY.Value = reader.ReadDecimal();
+                miniTrackbarSavGradWeight.Value = reader.ReadInt32();
+                miniTrackbarSavNoiseWeight.Value = reader.ReadInt32();
+                miniTrackbarSavNoiseSize.Value = reader.ReadInt32();
+                miniTrackbarSavNoiseSmoothness.Value = reader.ReadInt32();
+                miniTrackbarSavBenign.Value = reader.ReadInt32();
+                miniTrackbarSavNeutral.Value = reader.ReadInt32();
+                //brush, biome tab and options
+                comboBoxBrushWidth.SelectedIndex = reader.ReadInt32();
+                upDownBrushEffect.Value = reader.ReadDecimal();
+                checkBoxSmoothBrush.Checked = reader.ReadBoolean();
+                comboBoxBiomeZoom.SelectedIndex = reader.ReadInt32();
+                upDownAutoSaveMinutes.Value = reader.ReadDecimal();
+                // A character set that has since been moved or deleted leaves the current one in
+                // use.
+                string fileName = reader.ReadString();
+                if (File.Exists(fileName))
+                {
+                    OpenCharacterSet(fileName);
+                }
+            }
+            finally
+            {
+                // A short or older settings file stops the load part way. Later option changes
+                // must still reach the settings file.
+                loadingUISettings = false;
+                DocumentDirty = dirty;
+            }
+        }
     }
 }
