@@ -1,0 +1,203 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObviLio.Tests
+{
+    public class MapSetTests
+    {
+        private static double[,] MapData(Map map)
+        {
+            double[,] data = new double[map.Width, map.Height];
+            for (int y = 0; y < map.Height; y++)
+            {
+                for (int x = 0; x < map.Width; x++)
+                {
+                    data[x, y] = map.GetMapData(x, y);
+                }
+            }
+            return data;
+        }
+
+        [Fact]
+        public void SavedMapSetOpensWithTheMapsAndControlsItWasSavedWith()
+        {
+            string path = Path.GetTempFileName();
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FormHarness.Get<ComboBox>(form, "comboBoxElevZoom").SelectedIndex = 1;
+                FormHarness.Raise(form, "buttonGenElevTurb_Click");
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value = 40;
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTempNoiseSize").Value = 20;
+                FormHarness.Raise(form, "buttonGenTempNoise_Click");
+                double[,] elevation = MapData(FormHarness.Get<FinalElevationMap>(form, "finalElevationMap"));
+                double[,] temperature = MapData(FormHarness.Get<TemperatureMap>(form, "temperatureMap"));
+                FormHarness.Set(form, "currentMapSetFileName", path);
+                FormHarness.Raise(form, "saveMapSetToolStripMenuItem_Click");
+                Assert.False(FormHarness.Get<bool>(form, "DocumentDirty"));
+
+                FormHarness.Get<ComboBox>(form, "comboBoxElevZoom").SelectedIndex = 2;
+                FormHarness.Raise(form, "buttonGenElevTurb_Click");
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value = 60;
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTempNoiseSize").Value = 70;
+                FormHarness.Raise(form, "buttonGenTempNoise_Click");
+                FormHarness.Set(form, "DocumentDirty", false);
+                FormHarness.Call(form, "LoadMapSet", path);
+
+                FinalElevationMap elevationMap = FormHarness.Get<FinalElevationMap>(form, "finalElevationMap");
+                Assert.Equal(elevation, MapData(elevationMap));
+                Assert.Equal(temperature, MapData(FormHarness.Get<TemperatureMap>(form, "temperatureMap")));
+                Assert.Equal(1, FormHarness.Get<ComboBox>(form, "comboBoxElevZoom").SelectedIndex);
+                Assert.Equal(2, elevationMap.ZoomFactor);
+                Assert.Equal(40, FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value);
+                Assert.Equal(20, FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTempNoiseSize").Value);
+                Assert.Equal(EdgeState.Coast, elevationMap.EdgeStateNorth);
+                Assert.Equal(Color.RoyalBlue, FormHarness.Get<Button>(form, "buttonNCoast").BackColor);
+                Assert.False(FormHarness.Get<bool>(form, "DocumentDirty"));
+            }
+            finally
+            {
+                form.Dispose();
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void OptionChangeWritesTheSettingsFileAndLoadingItRestoresTheControls()
+        {
+            string settings = Path.GetTempFileName();
+            string otherSettings = Path.GetTempFileName();
+            string charSet = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".bmp");
+            using (Bitmap bitmap = new Bitmap(128, 128))
+            {
+                bitmap.Save(charSet);
+            }
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FormHarness.Set(form, "settingsFileName", settings);
+                FormHarness.Set(form, "artFileName", charSet);
+                FormHarness.Raise(form, "buttonGenElevTurb_Click");
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value = 30;
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTreeLine").Value = 50;
+                FormHarness.Get<ComboBox>(form, "comboBoxRainZoom").SelectedIndex = 1;
+                // The option change is what writes the settings file.
+                FormHarness.Get<NumericUpDown>(form, "upDownAutoSaveMinutes").Value = 5;
+
+                // Changed again with the settings written elsewhere, so the file keeps the first state.
+                FormHarness.Set(form, "settingsFileName", otherSettings);
+                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value = 70;
+                FormHarness.Get<ComboBox>(form, "comboBoxRainZoom").SelectedIndex = 0;
+                FormHarness.Get<NumericUpDown>(form, "upDownAutoSaveMinutes").Value = 0;
+                FormHarness.Set(form, "settingsFileName", settings);
+                FormHarness.Set(form, "DocumentDirty", false);
+                // Opened as Form1_Load opens it, so a write back to it during the load would fail.
+                using (FileStream s = new FileStream(settings, FileMode.Open))
+                {
+                    FormHarness.Call(form, "LoadUISettings", s);
+                }
+
+                Assert.Equal(30, FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value);
+                Assert.Equal(50, FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTreeLine").Value);
+                FinalElevationMap elevationMap = FormHarness.Get<FinalElevationMap>(form, "finalElevationMap");
+                Assert.Equal(0.3, elevationMap.SeaLevelPercent);
+                Assert.Equal(0.5, elevationMap.TreeLinePercent);
+                Assert.Equal(2, FormHarness.Get<RainfallMap>(form, "rainfallMap").ZoomFactor);
+                Timer autoSaveTimer = FormHarness.Get<Timer>(form, "autoSaveTimer");
+                Assert.True(autoSaveTimer.Enabled);
+                Assert.Equal(5 * 60000, autoSaveTimer.Interval);
+                Assert.Equal(8, FormHarness.Get<int>(form, "tileWidth"));
+                Assert.Equal(charSet, FormHarness.Get<TextBox>(form, "textBoxCharSetName").Text);
+                Assert.False(FormHarness.Get<bool>(form, "DocumentDirty"));
+            }
+            finally
+            {
+                FormHarness.Get<Timer>(form, "autoSaveTimer").Stop();
+                form.Dispose();
+                File.Delete(settings);
+                File.Delete(otherSettings);
+                File.Delete(charSet);
+            }
+        }
+
+        [Fact]
+        public void CharacterSetThatIsNotASixteenBySixteenGridOfUsableCellsIsRefused()
+        {
+            Form1 form = FormHarness.Start();
+            // The refusal shows a modal message box; this closes it from inside its message loop.
+            Timer closer = new Timer();
+            int boxesShown = 0;
+            closer.Interval = 100;
+            closer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open != form)
+                    {
+                        boxesShown++;
+                        open.Close();
+                        break;
+                    }
+                }
+            };
+            try
+            {
+                Bitmap accepted = new Bitmap(128, 256);
+                FormHarness.Call(form, "PrepareCharacterSet", accepted);
+                Assert.Same(accepted, FormHarness.Get<Bitmap>(form, "bitmapCharSet"));
+                Assert.Equal(8, FormHarness.Get<int>(form, "tileWidth"));
+                Assert.Equal(16, FormHarness.Get<int>(form, "tileHeight"));
+
+                closer.Start();
+                // Width not a multiple of 16, then cells of 3 pixels, too small for the quarter zoom.
+                FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(100, 128));
+                FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(48, 48));
+                closer.Stop();
+
+                Assert.Equal(2, boxesShown);
+                Assert.Same(accepted, FormHarness.Get<Bitmap>(form, "bitmapCharSet"));
+                Assert.Equal(8, FormHarness.Get<int>(form, "tileWidth"));
+                Assert.Equal(16, FormHarness.Get<int>(form, "tileHeight"));
+            }
+            finally
+            {
+                closer.Dispose();
+                form.Dispose();
+            }
+        }
+
+        [Fact]
+        public void CoastButtonClickCyclesItsEdgeAndRecoloursTheEdgeAndCornerButtons()
+        {
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FinalElevationMap elevationMap = FormHarness.Get<FinalElevationMap>(form, "finalElevationMap");
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                Assert.Equal(EdgeState.Coast, elevationMap.EdgeStateNorth);
+                Assert.Equal(Color.RoyalBlue, FormHarness.Get<Button>(form, "buttonNCoast").BackColor);
+                Assert.Equal(Color.DarkKhaki, FormHarness.Get<Button>(form, "buttonNWCorner").BackColor);
+
+                FormHarness.Raise(form, "buttonWCoast_Click");
+                Assert.Equal(Color.RoyalBlue, FormHarness.Get<Button>(form, "buttonNWCorner").BackColor);
+
+                // Coast, Mountain, Water, then back to None.
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                FormHarness.Raise(form, "buttonNCoast_Click");
+                Assert.Equal(EdgeState.None, elevationMap.EdgeStateNorth);
+                Assert.Equal(Color.DarkKhaki, FormHarness.Get<Button>(form, "buttonNCoast").BackColor);
+                Assert.Equal(Color.DarkKhaki, FormHarness.Get<Button>(form, "buttonNWCorner").BackColor);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+    }
+}
