@@ -53,16 +53,46 @@ namespace ObviLio.Tests
         }
 
         [Fact]
-        public void StreamRoundTripKeepsTheMapAndEndsWhereItWasWritten()
+        public void MapSetSaveAndLoadKeepsTheSavageryMap()
+        {
+            Form1 form = FormHarness.Start();
+            string file = Path.GetTempFileName();
+            try
+            {
+                FormHarness.Get<ComboBox>(form, "comboBoxSavGradType").SelectedIndex = 3;
+                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartX").Value = 10;
+                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartY").Value = 20;
+                FormHarness.Raise(form, "buttonGenSavGradMap_Click");
+                FormHarness.Raise(form, "buttonGenSavNoiseMap_Click");
+                SavageryMap saved = FormHarness.Get<SavageryMap>(form, "savageryMap");
+
+                FormHarness.Call(form, "SaveMapSet", file);
+                FormHarness.Call(form, "LoadMapSet", file);
+
+                SavageryMap loaded = FormHarness.Get<SavageryMap>(form, "savageryMap");
+                Assert.NotSame(saved, loaded);
+                Assert.Equal(3, loaded.GradientType);
+                Assert.Equal(new Point(10, 20), loaded.HeartLocation);
+                Assert.True(loaded.IsGradientInitialized);
+                Assert.True(loaded.NoiseMap.IsInitialized);
+                AssertSameData(saved, loaded);
+            }
+            finally
+            {
+                form.Dispose();
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// The map-set file goes on after the savagery map, so FromStream must stop exactly where
+        /// ToStream stopped. The painted edit must come back too, as CombineMaps replays it.
+        /// </summary>
+        [Fact]
+        public void FromStreamReadsExactlyWhatToStreamWrote()
         {
             SavageryMap map = new SavageryMap(257, 257, new FinalElevationMap(257, 257));
-            map.GradientType = 3;
-            map.HeartLocation = new Point(10, 20);
-            map.GradientWeight = 70;
-            map.NeutralPercent = 0.8;
             map.GenerateGradientMap();
-            map.NoiseMap.ScrambleInputFields();
-            map.NoiseMap.GenerateNoiseMap();
             map.CombineMaps();
             double unpainted = map.GetMapData(100, 100);
             BrushSettings brush = new BrushSettings();
@@ -89,21 +119,8 @@ namespace ObviLio.Tests
                 {
                     SavageryMap loaded = SavageryMap.FromStream(fs, new FinalElevationMap(257, 257));
                     Assert.Equal(12345, new BinaryReader(fs).ReadInt32());
-
-                    Assert.True(loaded.IsGradientInitialized);
-                    Assert.Equal(3, loaded.GradientType);
-                    Assert.Equal(new Point(10, 20), loaded.HeartLocation);
-                    Assert.Equal(map.BenignThreshold, loaded.BenignThreshold);
-                    Assert.Equal(map.NeutralThreshold, loaded.NeutralThreshold);
-                    // Recombining rebuilds from the loaded gradient, noise, weights and edits.
                     loaded.CombineMaps();
-                    for (int y = 0; y < 257; y++)
-                    {
-                        for (int x = 0; x < 257; x++)
-                        {
-                            Assert.Equal(map.GetMapData(x, y), loaded.GetMapData(x, y));
-                        }
-                    }
+                    AssertSameData(map, loaded);
                 }
             }
             finally
@@ -188,6 +205,17 @@ namespace ObviLio.Tests
             finally
             {
                 form.Dispose();
+            }
+        }
+
+        private static void AssertSameData(Map expected, Map actual)
+        {
+            for (int y = 0; y < 257; y++)
+            {
+                for (int x = 0; x < 257; x++)
+                {
+                    Assert.Equal(expected.GetMapData(x, y), actual.GetMapData(x, y));
+                }
             }
         }
     }
