@@ -984,6 +984,132 @@ namespace ObviLio
                 volcanismMap.DrawVolcanismMap( picBoxVolcMap );
             }
         }
+
+        private void miniTrackbarVolcNoiseSize_ValueChanged( object sender, EventArgs e )
+        {
+            volcanismMap.NoiseMap.FeatureSize = miniTrackbarVolcNoiseSize.Value;
+            labelVolcNoiseSize.Text = "Feature Size = " + miniTrackbarVolcNoiseSize.Value.ToString();
+            if ( volcanismMap.NoiseMap.IsInitialized )
+            {
+                volcanismMap.NoiseMap.GenerateNoiseMap();
+                volcanismMap.CombineMaps();
+                DocumentDirty = true;
+                volcanismMap.NoiseMap.DrawNoiseMap( volcanismMap.ZoomFactor, picBoxVolcNoise );
+                volcanismMap.DrawVolcanismMap( picBoxVolcMap );
+            }
+        }
+
+        private void miniTrackbarVolcNoiseSmoothness_ValueChanged( object sender, EventArgs e )
+        {
+            volcanismMap.NoiseMap.Smoothness = miniTrackbarVolcNoiseSmoothness.Value;
+            labelVolcNoiseSmoothness.Text = "Smoothness = " + miniTrackbarVolcNoiseSmoothness.Value.ToString();
+            if ( volcanismMap.NoiseMap.IsInitialized )
+            {
+                volcanismMap.NoiseMap.GenerateNoiseMap();
+                volcanismMap.CombineMaps();
+                DocumentDirty = true;
+                volcanismMap.NoiseMap.DrawNoiseMap( volcanismMap.ZoomFactor, picBoxVolcNoise );
+                volcanismMap.DrawVolcanismMap( picBoxVolcMap );
+            }
+        }
+
+        private void buttonGenVolcNoise_Click( object sender, EventArgs e )
+        {
+            volcanismMap.NoiseMap.ScrambleInputFields();
+            volcanismMap.NoiseMap.GenerateNoiseMap();
+            volcanismMap.CombineMaps();
+            DocumentDirty = true;
+            volcanismMap.NoiseMap.DrawNoiseMap( volcanismMap.ZoomFactor, picBoxVolcNoise );
+            volcanismMap.DrawVolcanismMap( picBoxVolcMap );
+        }
+
+        private void picBoxVolcMap_MouseDown( object sender, MouseEventArgs e )
+        {
+            if ( volcanismMap.IsInitialized )
+            {
+                if ( e.Button == MouseButtons.Left )
+                {
+
+                    picBoxVolcMap.Capture = true;
+                    EditManager editMgr = volcanismMap.EditManager;
+                    int xLoc = e.Location.X / volcanismMap.ZoomFactor;
+                    int yLoc = e.Location.Y / volcanismMap.ZoomFactor;
+                    editMgr.BeginEdit( brushSettings );
+                    editMgr.Edit( xLoc, yLoc, volcanismMap );
+                    Rectangle update = new Rectangle( xLoc - editMgr.BrushSettings.Radius, yLoc - editMgr.BrushSettings.Radius, 2 * editMgr.BrushSettings.Radius + 1, 2 * editMgr.BrushSettings.Radius + 1 );
+                    volcanismMap.CombineEdit( update );
+                    volcanismMap.DrawEdit( update );
+                    picBoxVolcMap.Invalidate();
+                }
+            }
+        }
+
+        private void picBoxVolcMap_MouseMove( object sender, MouseEventArgs e )
+        {
+            if ( volcanismMap.IsInitialized )
+            {
+                int xLoc = e.Location.X / volcanismMap.ZoomFactor;
+                int yLoc = e.Location.Y / volcanismMap.ZoomFactor;
+
+                if ( volcanismMap.isOnMap( xLoc, yLoc ) )
+                {
+                    if ( e.Button == MouseButtons.Left )
+                    {
+                        EditManager editMgr = volcanismMap.EditManager;
+                        editMgr.Edit( xLoc, yLoc, volcanismMap );
+                        Rectangle update = new Rectangle( xLoc - editMgr.BrushSettings.Radius, yLoc - editMgr.BrushSettings.Radius, 2 * editMgr.BrushSettings.Radius + 1, 2 * editMgr.BrushSettings.Radius + 1 );
+                        volcanismMap.CombineEdit( update );
+                        volcanismMap.DrawEdit( update );
+                        picBoxVolcMap.Invalidate();
+                    }
+
+
+                    double val = volcanismMap.GetMapData( xLoc, yLoc );
+                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + val.ToString();
+                }
+            }
+        }
+
+        private void picBoxVolcMap_MouseUp( object sender, MouseEventArgs e )
+        {
+            if ( volcanismMap.IsInitialized )
+            {
+                if ( e.Button == MouseButtons.Left )
+                {
+                    picBoxVolcMap.Capture = false;
+                    volcanismMap.EditManager.EndEdit();
+                    undoToolStripMenuItem.Enabled = true;
+                    redoToolStripMenuItem.Enabled = false;
+                    volcanismMap.ResetPercents();
+                    ResetVolcTrackbars();
+                    volcanismMap.CombineMaps();
+                    DocumentDirty = true;
+                    volcanismMap.DrawVolcanismMap( picBoxVolcMap );
+                }
+            }
+        }
+
+        /// <summary>
+        /// Same as ResetDrainTrackbars. The volcano trackbar's handler passes its value on to the
+        /// up-down control, whose handler stores VolcanoPercent.
+        /// </summary>
+        private void ResetVolcTrackbars()
+        {
+            int val;
+            string s;
+            val = (int)( volcanismMap.VolcZeroPercent * 100.0 );
+            miniTrackbarVolcZero.Value = val;
+            s = "%" + val.ToString();
+            labelVolcZero.Text = s;
+            val = (int)( volcanismMap.IgneousPercent * 100.0 );
+            miniTrackbarVolcIg.Value = val;
+            s = "%" + val.ToString();
+            labelVolcIg.Text = s;
+            val = (int)( volcanismMap.VolcanoPercent * 100.0 );
+            miniTrackbarVolcanoThresh.Value = val;
+            s = "%" + val.ToString();
+            labelVolcanoThresh.Text = s;
+        }
     }
 
 
