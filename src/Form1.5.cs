@@ -919,6 +919,7 @@ namespace ObviLio
             this.numericUpDownVolcanoThresh.Name = "numericUpDownVolcanoThresh";
             this.numericUpDownVolcanoThresh.Size = new System.Drawing.Size(120, 20);
             this.numericUpDownVolcanoThresh.TabIndex = 2;
+            this.numericUpDownVolcanoThresh.Value = new decimal(85);
             this.numericUpDownVolcanoThresh.ValueChanged += new System.EventHandler(this.numericUpDownVolcanoThresh_ValueChanged);
 
             this.miniTrackbarVolcanoThresh.Location = new System.Drawing.Point(43, 13);
