@@ -1,12 +1,13 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ObviLio.Tests
 {
     /// <summary>
-    /// The volcanism tab: the noise and cusp layers combining into the banded map, and the map
-    /// set file keeping it.
+    /// The volcanism tab: the noise and cusp layers combining into the banded map, painting on
+    /// it, its threshold controls, and the map set file keeping it.
     /// </summary>
     public class VolcanismTests
     {
@@ -29,22 +30,81 @@ namespace ObviLio.Tests
             return elevations;
         }
 
-        private static double ShareAtOrAbove(Map map, double threshold)
+        private static double ShareBelow(Map map, double threshold)
         {
-            return 1.0 - map.FindPercentFromThreshold(threshold, false, false);
+            return map.FindPercentFromThreshold(threshold, false, false);
         }
 
+        /// <summary>
+        /// The tab's sliders start at 70 below zero volcanism and 85 below the volcano threshold.
+        /// </summary>
         [Fact]
-        public void NewNoiseFieldCombinesIntoBandsAtTheStartingPercents()
+        public void NoiseFieldButtonCombinesIntoTheSliderBands()
         {
-            VolcanismMap map = new VolcanismMap(Size, Size, SlopedElevation());
-            map.NoiseMap.ScrambleInputFields();
-            map.NoiseMap.GenerateNoiseMap();
-            map.CombineMaps();
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FormHarness.Raise(form, "buttonGenVolcNoise_Click");
 
-            Assert.True(map.IsInitialized);
-            Assert.Equal(0.70, map.FindPercentFromThreshold(map.VolcZeroThreshold, false, false), 2);
-            Assert.Equal(0.15, ShareAtOrAbove(map, map.VolcanoThreshold), 2);
+                VolcanismMap map = FormHarness.Get<VolcanismMap>(form, "volcanismMap");
+                Assert.True(map.NoiseMap.IsInitialized);
+                Assert.NotNull(FormHarness.Get<PictureBox>(form, "picBoxVolcNoise").Image);
+                Assert.Equal(0.70, ShareBelow(map, map.VolcZeroThreshold), 2);
+                Assert.Equal(0.85, ShareBelow(map, map.VolcanoThreshold), 2);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// A stroke is committed on release, so it stays in the map when it is recombined and it
+        /// can be undone.
+        /// </summary>
+        [Fact]
+        public void PaintedStrokeStaysAfterReleaseAndCanBeUndone()
+        {
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FormHarness.Raise(form, "buttonGenVolcNoise_Click");
+                FormHarness.Get<BrushSettings>(form, "brushSettings").Altitude = 1.0;
+
+                FormHarness.Mouse(form, "picBoxVolcMap_MouseDown", MouseButtons.Left, 100, 100);
+                FormHarness.Mouse(form, "picBoxVolcMap_MouseUp", MouseButtons.Left, 100, 100);
+
+                VolcanismMap map = FormHarness.Get<VolcanismMap>(form, "volcanismMap");
+                Assert.Equal(1.0, map.GetMapData(100, 100), 9);
+                Assert.True(map.EditManager.HasUndoItems);
+            }
+            finally
+            {
+                form.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The up-down control holds the volcano percent and the slider only mirrors it, so both
+        /// must start at 85: one step up from there must not drag the lower thresholds to 0.
+        /// </summary>
+        [Fact]
+        public void VolcanoUpDownStepsFromTheSliderValue()
+        {
+            Form1 form = FormHarness.Start();
+            try
+            {
+                FormHarness.Get<NumericUpDown>(form, "numericUpDownVolcanoThresh").UpButton();
+
+                VolcanismMap map = FormHarness.Get<VolcanismMap>(form, "volcanismMap");
+                Assert.Equal(0.85001, map.VolcanoPercent, 9);
+                Assert.Equal(0.70, map.IgneousPercent, 9);
+                Assert.Equal(0.70, map.VolcZeroPercent, 9);
+            }
+            finally
+            {
+                form.Dispose();
+            }
         }
 
         /// <summary>
