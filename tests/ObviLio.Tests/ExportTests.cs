@@ -101,11 +101,11 @@ namespace ObviLio.Tests
                 set.SizeX = 129;
                 set.SizeY = 65;
 
-                using (BoxCloser closer = new BoxCloser(form))
+                using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.OK))
                 {
                     SwitchOnElevationBox(form, set);
 
-                    Assert.Equal(1, closer.Count);
+                    Assert.Equal(1, boxes.Count);
                 }
                 Assert.False(set.usingPWElevMap);
                 Assert.False(FormHarness.Get<CheckBox>(form, "checkBoxPWElevMap").Checked);
@@ -167,7 +167,7 @@ namespace ObviLio.Tests
                 manager.WorldGenFilePath = path;
 
                 // Export reports success or failure in a message box.
-                using (new BoxCloser(form))
+                using (FormHarness.AnswerBoxes(DialogResult.OK))
                 {
                     FormHarness.Raise(form, "saveToolStripMenuItem_Click");
                 }
@@ -187,40 +187,6 @@ namespace ObviLio.Tests
                     rows.Append("]" + Environment.NewLine);
                 }
                 Assert.Contains(rows.ToString(), text);
-            }
-        }
-
-        /// <summary>
-        /// Message boxes are modal; a timer ticking inside their loop closes each one and counts
-        /// it.
-        /// </summary>
-        private sealed class BoxCloser : IDisposable
-        {
-            private readonly Timer timer = new Timer();
-
-            public int Count { get; private set; }
-
-            public BoxCloser(Form owner)
-            {
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open != owner)
-                        {
-                            Count++;
-                            open.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
             }
         }
     }

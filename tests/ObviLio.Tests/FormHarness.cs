@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -71,6 +72,44 @@ namespace ObviLio.Tests
         public static void Mouse(Form1 form, string handler, MouseButtons button, int x, int y)
         {
             Call(form, handler, form, new MouseEventArgs(button, 1, x, y, 0));
+        }
+
+        /// <summary>
+        /// A message box is modal and would block the test. While the answerer lives, a timer
+        /// ticking inside the box's own message loop answers each box with result and counts it.
+        /// </summary>
+        public static BoxAnswerer AnswerBoxes(DialogResult result)
+        {
+            return new BoxAnswerer(result);
+        }
+    }
+
+    internal sealed class BoxAnswerer : IDisposable
+    {
+        private readonly Timer timer = new Timer();
+
+        public int Count { get; private set; }
+
+        public BoxAnswerer(DialogResult result)
+        {
+            timer.Interval = 50;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in new ArrayList(Application.OpenForms))
+                {
+                    if (box.Modal)
+                    {
+                        Count++;
+                        box.DialogResult = result;
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
         }
     }
 }

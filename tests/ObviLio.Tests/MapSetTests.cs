@@ -128,24 +128,7 @@ namespace ObviLio.Tests
         [Fact]
         public void CharacterSetThatIsNotASixteenBySixteenGridOfUsableCellsIsRefused()
         {
-            Form1 form = FormHarness.Start();
-            // The refusal shows a modal message box; this closes it from inside its message loop.
-            Timer closer = new Timer();
-            int boxesShown = 0;
-            closer.Interval = 100;
-            closer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open != form)
-                    {
-                        boxesShown++;
-                        open.Close();
-                        break;
-                    }
-                }
-            };
-            try
+            using (Form1 form = FormHarness.Start())
             {
                 Bitmap accepted = new Bitmap(128, 256);
                 FormHarness.Call(form, "PrepareCharacterSet", accepted);
@@ -153,21 +136,16 @@ namespace ObviLio.Tests
                 Assert.Equal(8, FormHarness.Get<int>(form, "tileWidth"));
                 Assert.Equal(16, FormHarness.Get<int>(form, "tileHeight"));
 
-                closer.Start();
-                // Width not a multiple of 16, then cells of 3 pixels, too small for the quarter zoom.
-                FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(100, 128));
-                FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(48, 48));
-                closer.Stop();
-
-                Assert.Equal(2, boxesShown);
+                using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.OK))
+                {
+                    // Width not a multiple of 16, then cells of 3 pixels, too small for the quarter zoom.
+                    FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(100, 128));
+                    FormHarness.Call(form, "PrepareCharacterSet", new Bitmap(48, 48));
+                    Assert.Equal(2, boxes.Count);
+                }
                 Assert.Same(accepted, FormHarness.Get<Bitmap>(form, "bitmapCharSet"));
                 Assert.Equal(8, FormHarness.Get<int>(form, "tileWidth"));
                 Assert.Equal(16, FormHarness.Get<int>(form, "tileHeight"));
-            }
-            finally
-            {
-                closer.Dispose();
-                form.Dispose();
             }
         }
 

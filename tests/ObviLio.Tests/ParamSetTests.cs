@@ -1,4 +1,3 @@
-using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -26,32 +25,6 @@ namespace ObviLio.Tests
             "\t[EMBARK_POINTS:2000]",
             "",
         };
-
-        private static int boxes;
-
-        /// <summary>
-        /// A message box would block the test, so each one that opens is answered with result.
-        /// Under mono a box is a modal form of the application.
-        /// </summary>
-        private static Timer Answer(DialogResult result)
-        {
-            boxes = 0;
-            Timer timer = new Timer();
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form box in new ArrayList(Application.OpenForms))
-                {
-                    if (box.Modal)
-                    {
-                        boxes++;
-                        box.DialogResult = result;
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
 
         /// <summary>
         /// The steps openToolStripMenuItem_Click takes once its file dialog returns.
@@ -105,7 +78,7 @@ namespace ObviLio.Tests
                 Assert.Equal("65", sizeX.Text);
                 Assert.Equal(2000, EmbarkPoints(manager).Value);
 
-                using (Answer(DialogResult.OK))
+                using (FormHarness.AnswerBoxes(DialogResult.OK))
                 {
                     manager.SaveAs(output);
                 }
@@ -132,11 +105,11 @@ namespace ObviLio.Tests
                 WorldGenFileManager manager = FormHarness.Get<WorldGenFileManager>(form, "worldGenFileManager");
                 manager.WorldGenFilePath = input;
                 manager.ParamSets.Clear();
-                using (Answer(DialogResult.OK))
+                using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.OK))
                 {
                     Assert.False(manager.ReadWorldGenFile());
+                    Assert.Equal(1, boxes.Count);
                 }
-                Assert.Equal(1, boxes);
                 Assert.Empty(manager.ParamSets);
             }
             finally
@@ -159,7 +132,7 @@ namespace ObviLio.Tests
                 Import(form, input);
 
                 names.Text = "THIRD";
-                using (Answer(DialogResult.Yes))
+                using (FormHarness.AnswerBoxes(DialogResult.Yes))
                 {
                     FormHarness.Call(form, "comboBoxParamSetName_KeyUp", names, new KeyEventArgs(Keys.Return));
                 }
