@@ -714,6 +714,8 @@ namespace ObviLio
 			this.labelBiomeDFElev.Text = "NO";
 			this.labelBiomeDFRain.BackColor = Color.OrangeRed;
 			this.labelBiomeDFRain.Text = "NO";
+			this.labelBiomeDFTemp.BackColor = Color.OrangeRed;
+			this.labelBiomeDFTemp.Text = "NO";
 			this.labelBiomeDFDrain.BackColor = Color.OrangeRed;
 			this.labelBiomeDFDrain.Text = "NO";
 			this.labelBiomeDFSav.BackColor = Color.OrangeRed;
@@ -722,6 +724,8 @@ namespace ObviLio
 			this.labelBiomePWElev.Text = "NO";
 			this.labelBiomePWRain.BackColor = Color.OrangeRed;
 			this.labelBiomePWRain.Text = "NO";
+			this.labelBiomePWTemp.BackColor = Color.OrangeRed;
+			this.labelBiomePWTemp.Text = "NO";
 			this.labelBiomePWDrain.BackColor = Color.OrangeRed;
 			this.labelBiomePWDrain.Text = "NO";
 			this.labelBiomePWSav.BackColor = Color.OrangeRed;
