@@ -8,8 +8,7 @@ namespace ObviLio.Tests
         /// <summary>
         /// Form1_Load sets the brush combo before the maps exist, which only works while a page
         /// without a map is selected. Each page's Enter and Leave handlers then run as the user
-        /// would meet them. The volcanism and savagery maps are drawn by their own classes, so
-        /// only the four maps the first commit could already draw are checked here.
+        /// would meet them.
         /// </summary>
         [Fact]
         public void StartsAndOpensEveryTabWithTheMapsDrawn()
@@ -25,7 +24,7 @@ namespace ObviLio.Tests
                     Application.DoEvents();
                 }
 
-                foreach (string name in new string[] { "picBoxFinalElev", "picBoxRainMap", "picBoxTempMap", "picBoxDrainMap" })
+                foreach (string name in new string[] { "picBoxFinalElev", "picBoxRainMap", "picBoxTempMap", "picBoxDrainMap", "picBoxVolcMap", "picBoxSavMap" })
                 {
                     Assert.NotNull(FormHarness.Get<PictureBox>(form, name).Image);
                 }
