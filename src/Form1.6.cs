@@ -79,7 +79,7 @@ namespace ObviLio
         {
             picBoxSavMap.Capture = true;
             picBoxSavMap.Cursor = Cursors.Hand;
-            settingGradCenter = true;
+            settingSavGradCenter = true;
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace ObviLio
         {
             if ( savageryMap.IsInitialized )
             {
-                if ( e.Button == MouseButtons.Left && !settingGradCenter )
+                if ( e.Button == MouseButtons.Left && !settingSavGradCenter )
                 {
                     picBoxSavMap.Capture = true;
                     EditManager editMgr = savageryMap.EditManager;
@@ -296,7 +296,7 @@ namespace ObviLio
 
                 if ( savageryMap.isOnMap( xLoc, yLoc ) )
                 {
-                    if ( e.Button == MouseButtons.Left && !settingGradCenter )
+                    if ( e.Button == MouseButtons.Left && !settingSavGradCenter )
                     {
                         EditManager editMgr = savageryMap.EditManager;
                         editMgr.Edit( xLoc, yLoc, savageryMap );
@@ -323,7 +323,7 @@ namespace ObviLio
             {
                 if ( e.Button == MouseButtons.Left )
                 {
-                    if ( settingGradCenter )
+                    if ( settingSavGradCenter )
                     {
                         int xLoc = e.Location.X / savageryMap.ZoomFactor;
                         int yLoc = e.Location.Y / savageryMap.ZoomFactor;
@@ -352,7 +352,7 @@ namespace ObviLio
                         upDownSavHeartY.Value = yLoc;
 
                         picBoxSavMap.Capture = false;
-                        settingGradCenter = false;
+                        settingSavGradCenter = false;
                         if ( brushSettings.BrushSize == 0 )
                         {
                             picBoxSavMap.Cursor = Cursors.Cross;

@@ -121,7 +121,6 @@ namespace ObviLio
             // 
             // buttonGenerateRainNoise
             // 
-            this.buttonGenerateRainNoise.Enabled = false;
             this.buttonGenerateRainNoise.Location = new System.Drawing.Point(9, 94);
             this.buttonGenerateRainNoise.Name = "buttonGenerateRainNoise";
             this.buttonGenerateRainNoise.Size = new System.Drawing.Size(230, 23);
@@ -221,7 +220,6 @@ namespace ObviLio
             // 
             // buttonGenerateRain
             // 
-            this.buttonGenerateRain.Enabled = false;
             this.buttonGenerateRain.Location = new System.Drawing.Point(7, 180);
             this.buttonGenerateRain.Name = "buttonGenerateRain";
             this.buttonGenerateRain.Size = new System.Drawing.Size(229, 23);

@@ -27,6 +27,7 @@ namespace ObviLio
         private Cursor reticleLarge;
         private Point oldMouseLoc;
         private bool settingGradCenter;
+        private bool settingSavGradCenter;
         private DFCharacters tileHelper;
         private Bitmap biomeBitmap;
         private int biomeZoomLevel;
@@ -142,7 +143,7 @@ namespace ObviLio
             buttonSetGradientCenter.Image = Image.FromStream(s);
             s.Close();
             buttonSetGradientCenter.ImageAlign = ContentAlignment.TopLeft;
-            settingGradCenter = false;
+            settingSavGradCenter = false;
             picBoxSavNoise.Cursor = Cursors.NoMove2D;
             artFileName = "";
             s = a.GetManifestResourceStream("ObviLio.Syvotec_square_16x16.bmp");
@@ -759,8 +760,7 @@ namespace ObviLio
             }
             if (result == DialogResult.OK)
             {
-                // The old parameter sets are cleared before reading. Items[0] below assumes the
-                // file held at least one parameter set.
+                // The old parameter sets are cleared before reading.
                 worldGenFileManager.WorldGenFilePath = ofd.FileName;
                 worldGenFileManager.ParamSets.Clear();
                 worldGenFileManager.ReadWorldGenFile();
@@ -1119,6 +1119,9 @@ namespace ObviLio
             savageryMap.NoiseMap.Smoothness = miniTrackbarSavNoiseSmoothness.Value;
             savageryMap.BenignPercent = (double)miniTrackbarSavBenign.Value * 0.01;
             savageryMap.NeutralPercent = (double)miniTrackbarSavNeutral.Value * 0.01;
+            // The maps are new or loaded, so they hold no edit to undo or redo.
+            undoToolStripMenuItem.Enabled = false;
+            redoToolStripMenuItem.Enabled = false;
         }
         /// <summary>
         /// One colour per edge state: DarkKhaki for none, as the designer starts them, RoyalBlue

@@ -77,10 +77,12 @@ namespace ObviLio.Tests
         /// <summary>
         /// A message box is modal and would block the test. While the answerer lives, a timer
         /// ticking inside the box's own message loop answers each box with result and counts it.
+        /// A file dialog is given fileName as the user gives it, in the box on the row of its
+        /// "File name:" label, and then its Open or Save button is clicked.
         /// </summary>
-        public static BoxAnswerer AnswerBoxes(DialogResult result)
+        public static BoxAnswerer AnswerBoxes(DialogResult result, string fileName = null)
         {
-            return new BoxAnswerer(result);
+            return new BoxAnswerer(result, fileName);
         }
     }
 
@@ -90,14 +92,14 @@ namespace ObviLio.Tests
 
         public int Count { get; private set; }
 
-        public BoxAnswerer(DialogResult result)
+        public BoxAnswerer(DialogResult result, string fileName)
         {
             timer.Interval = 50;
             timer.Tick += (sender, e) =>
             {
                 foreach (Form box in new ArrayList(Application.OpenForms))
                 {
-                    if (box.Modal)
+                    if (box.Modal && !GiveFileName(box, fileName))
                     {
                         Count++;
                         box.DialogResult = result;
@@ -105,6 +107,31 @@ namespace ObviLio.Tests
                 }
             };
             timer.Start();
+        }
+
+        private static bool GiveFileName(Form box, string fileName)
+        {
+            Control label = null;
+            foreach (Control control in box.Controls)
+            {
+                if (control is Label && control.Text == "File name:")
+                {
+                    label = control;
+                }
+            }
+            if (fileName == null || label == null)
+            {
+                return false;
+            }
+            foreach (Control control in box.Controls)
+            {
+                if (control is ComboBox && Math.Abs(control.Top - label.Top) < control.Height)
+                {
+                    control.Text = fileName;
+                }
+            }
+            box.AcceptButton.PerformClick();
+            return true;
         }
 
         public void Dispose()

@@ -21,10 +21,14 @@ namespace ObviLio.Tests
             return data;
         }
 
+        /// <summary>
+        /// Saved through File > Save Map Set, then opened in File > Open Map Set's dialog in a new
+        /// start, after a stroke there.
+        /// </summary>
         [Fact]
         public void SavedMapSetOpensWithTheMapsAndControlsItWasSavedWith()
         {
-            string path = Path.GetTempFileName();
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pwset");
             Form1 form = FormHarness.Start();
             try
             {
@@ -34,24 +38,38 @@ namespace ObviLio.Tests
                 FormHarness.Raise(form, "buttonNCoast_Click");
                 FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTempNoiseSize").Value = 20;
                 FormHarness.Raise(form, "buttonGenTempNoise_Click");
+                FormHarness.Get<ComboBox>(form, "comboBoxSavGradType").SelectedIndex = 3;
+                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartX").Value = 10;
+                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartY").Value = 20;
+                FormHarness.Raise(form, "buttonGenSavGradMap_Click");
+                FormHarness.Raise(form, "buttonGenSavNoiseMap_Click");
                 double[,] elevation = MapData(FormHarness.Get<FinalElevationMap>(form, "finalElevationMap"));
                 double[,] temperature = MapData(FormHarness.Get<TemperatureMap>(form, "temperatureMap"));
+                double[,] savagery = MapData(FormHarness.Get<SavageryMap>(form, "savageryMap"));
                 FormHarness.Set(form, "currentMapSetFileName", path);
                 FormHarness.Raise(form, "saveMapSetToolStripMenuItem_Click");
                 Assert.False(FormHarness.Get<bool>(form, "DocumentDirty"));
 
-                FormHarness.Get<ComboBox>(form, "comboBoxElevZoom").SelectedIndex = 2;
-                FormHarness.Raise(form, "buttonGenElevTurb_Click");
-                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value = 60;
-                FormHarness.Raise(form, "buttonNCoast_Click");
-                FormHarness.Get<MiniTrackbar>(form, "miniTrackbarTempNoiseSize").Value = 70;
-                FormHarness.Raise(form, "buttonGenTempNoise_Click");
-                FormHarness.Set(form, "DocumentDirty", false);
-                FormHarness.Call(form, "LoadMapSet", path);
+                form.Dispose();
+
+                form = FormHarness.Start();
+                FormHarness.Get<TabControl>(form, "tabControl1").SelectedTab = FormHarness.Get<TabPage>(form, "tabElev");
+                FormHarness.Mouse(form, "picBoxFinalElev_MouseDown", MouseButtons.Left, 50, 50);
+                FormHarness.Mouse(form, "picBoxFinalElev_MouseUp", MouseButtons.Left, 50, 50);
+                using (FormHarness.AnswerBoxes(DialogResult.OK, path))
+                {
+                    FormHarness.Raise(form, "openMapSetToolStripMenuItem_Click");
+                }
 
                 FinalElevationMap elevationMap = FormHarness.Get<FinalElevationMap>(form, "finalElevationMap");
                 Assert.Equal(elevation, MapData(elevationMap));
                 Assert.Equal(temperature, MapData(FormHarness.Get<TemperatureMap>(form, "temperatureMap")));
+                SavageryMap savageryMap = FormHarness.Get<SavageryMap>(form, "savageryMap");
+                Assert.Equal(savagery, MapData(savageryMap));
+                Assert.Equal(3, savageryMap.GradientType);
+                Assert.Equal(new Point(10, 20), savageryMap.HeartLocation);
+                Assert.True(savageryMap.IsGradientInitialized);
+                Assert.True(savageryMap.NoiseMap.IsInitialized);
                 Assert.Equal(1, FormHarness.Get<ComboBox>(form, "comboBoxElevZoom").SelectedIndex);
                 Assert.Equal(2, elevationMap.ZoomFactor);
                 Assert.Equal(40, FormHarness.Get<MiniTrackbar>(form, "miniTrackbarSeaLevel").Value);
@@ -59,6 +77,16 @@ namespace ObviLio.Tests
                 Assert.Equal(EdgeState.Coast, elevationMap.EdgeStateNorth);
                 Assert.Equal(Color.RoyalBlue, FormHarness.Get<Button>(form, "buttonNCoast").BackColor);
                 Assert.False(FormHarness.Get<bool>(form, "DocumentDirty"));
+
+                // The opened maps hold no stroke, so Undo offers none.
+                FormHarness.Get<ToolStripMenuItem>(form, "undoToolStripMenuItem").PerformClick();
+                Assert.Equal(elevation, MapData(elevationMap));
+                // The loaded elevation is enough to make a rain shadow from.
+                FormHarness.Get<TabControl>(form, "tabControl1").SelectedTab = FormHarness.Get<TabPage>(form, "tabRain");
+                Button generateRain = FormHarness.Get<Button>(form, "buttonGenerateRain");
+                Assert.True(generateRain.Enabled);
+                generateRain.PerformClick();
+                Assert.True(FormHarness.Get<RainfallMap>(form, "rainfallMap").IsShadowInitialized);
             }
             finally
             {

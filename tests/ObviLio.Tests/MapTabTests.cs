@@ -126,6 +126,9 @@ namespace ObviLio.Tests
                     FormHarness.Raise(form, "x1ToolStripMenuItem1_Click");
                 }
                 Assert.Equal(257, FormHarness.Get<FinalElevationMap>(form, "finalElevationMap").Height);
+                FormHarness.Get<TabControl>(form, "tabControl1").SelectedTab = FormHarness.Get<TabPage>(form, "tabElev");
+                FormHarness.Mouse(form, "picBoxFinalElev_MouseDown", MouseButtons.Left, 50, 50);
+                FormHarness.Mouse(form, "picBoxFinalElev_MouseUp", MouseButtons.Left, 50, 50);
 
                 using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.Yes))
                 {
@@ -141,6 +144,8 @@ namespace ObviLio.Tests
                 }
                 Assert.False(FormHarness.Get<CheckBox>(form, "checkBoxPWElevMap").Checked);
                 Assert.False(FormHarness.Get<WorldGenFileManager>(form, "worldGenFileManager").CurrentParamSet.usingPWElevMap);
+                // The stroke went with the old maps, so Undo has nothing to take back.
+                FormHarness.Get<ToolStripMenuItem>(form, "undoToolStripMenuItem").PerformClick();
             }
         }
 

@@ -27,24 +27,14 @@ namespace ObviLio.Tests
         };
 
         /// <summary>
-        /// The steps openToolStripMenuItem_Click takes once its file dialog returns.
+        /// File > Import world_gen File, with the file chosen in its open dialog.
         /// </summary>
         private static void Import(Form1 form, string path)
         {
-            WorldGenFileManager manager = FormHarness.Get<WorldGenFileManager>(form, "worldGenFileManager");
-            ComboBox names = FormHarness.Get<ComboBox>(form, "comboBoxParamSetName");
-            manager.WorldGenFilePath = path;
-            manager.ParamSets.Clear();
-            Assert.True(manager.ReadWorldGenFile());
-            names.Enabled = true;
-            names.Items.Clear();
-            foreach (ParamSet paramSet in manager.ParamSets)
+            using (FormHarness.AnswerBoxes(DialogResult.OK, path))
             {
-                names.Items.Add(paramSet.Title);
+                FormHarness.Raise(form, "openToolStripMenuItem_Click");
             }
-            names.Text = (string)names.Items[0];
-            FormHarness.Call(form, "ColorizeControls");
-            FormHarness.Call(form, "SyncParameterSetToUI");
         }
 
         private static NumericUpDown EmbarkPoints(WorldGenFileManager manager)
@@ -95,7 +85,7 @@ namespace ObviLio.Tests
         }
 
         [Fact]
-        public void FileNotOpeningWithTheDelimiterIsRefused()
+        public void FileNotOpeningWithTheDelimiterIsRefusedAndTheCurrentSetKept()
         {
             string input = Path.GetTempFileName();
             File.WriteAllLines(input, new[] { "\t[TITLE:FIRST]", "[WORLD_GEN]" });
@@ -103,14 +93,15 @@ namespace ObviLio.Tests
             try
             {
                 WorldGenFileManager manager = FormHarness.Get<WorldGenFileManager>(form, "worldGenFileManager");
-                manager.WorldGenFilePath = input;
-                manager.ParamSets.Clear();
-                using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.OK))
+                ParamSet current = manager.CurrentParamSet;
+                using (BoxAnswerer boxes = FormHarness.AnswerBoxes(DialogResult.OK, input))
                 {
-                    Assert.False(manager.ReadWorldGenFile());
+                    FormHarness.Raise(form, "openToolStripMenuItem_Click");
                     Assert.Equal(1, boxes.Count);
                 }
-                Assert.Empty(manager.ParamSets);
+                Assert.Same(current, Assert.Single(manager.ParamSets));
+                Assert.Same(current, manager.CurrentParamSet);
+                Assert.Equal(new object[] { current.Title }, FormHarness.Get<ComboBox>(form, "comboBoxParamSetName").Items.Cast<object>());
             }
             finally
             {

@@ -52,38 +52,6 @@ namespace ObviLio.Tests
             Assert.Equal(0.0, map.GetMapData(lowX, lowY));
         }
 
-        [Fact]
-        public void MapSetSaveAndLoadKeepsTheSavageryMap()
-        {
-            Form1 form = FormHarness.Start();
-            string file = Path.GetTempFileName();
-            try
-            {
-                FormHarness.Get<ComboBox>(form, "comboBoxSavGradType").SelectedIndex = 3;
-                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartX").Value = 10;
-                FormHarness.Get<NumericUpDown>(form, "upDownSavHeartY").Value = 20;
-                FormHarness.Raise(form, "buttonGenSavGradMap_Click");
-                FormHarness.Raise(form, "buttonGenSavNoiseMap_Click");
-                SavageryMap saved = FormHarness.Get<SavageryMap>(form, "savageryMap");
-
-                FormHarness.Call(form, "SaveMapSet", file);
-                FormHarness.Call(form, "LoadMapSet", file);
-
-                SavageryMap loaded = FormHarness.Get<SavageryMap>(form, "savageryMap");
-                Assert.NotSame(saved, loaded);
-                Assert.Equal(3, loaded.GradientType);
-                Assert.Equal(new Point(10, 20), loaded.HeartLocation);
-                Assert.True(loaded.IsGradientInitialized);
-                Assert.True(loaded.NoiseMap.IsInitialized);
-                AssertSameData(saved, loaded);
-            }
-            finally
-            {
-                form.Dispose();
-                File.Delete(file);
-            }
-        }
-
         /// <summary>
         /// The map-set file goes on after the savagery map, so FromStream must stop exactly where
         /// ToStream stopped. The painted edit must come back too, as CombineMaps replays it.
@@ -144,7 +112,7 @@ namespace ObviLio.Tests
                 Assert.Equal(new Point(0, 257), map.HeartLocation);
                 Assert.Equal(0m, FormHarness.Get<NumericUpDown>(form, "upDownSavHeartX").Value);
                 Assert.Equal(257m, FormHarness.Get<NumericUpDown>(form, "upDownSavHeartY").Value);
-                Assert.False(FormHarness.Get<bool>(form, "settingGradCenter"));
+                Assert.False(FormHarness.Get<bool>(form, "settingSavGradCenter"));
             }
             finally
             {
@@ -184,6 +152,8 @@ namespace ObviLio.Tests
             Form1 form = FormHarness.Start();
             try
             {
+                // A centre pick begun on the temperature tab and never finished is not the savagery tab's.
+                FormHarness.Raise(form, "buttonTempGradCenter_Click");
                 FormHarness.Get<TabControl>(form, "tabControl1").SelectedTab = FormHarness.Get<TabPage>(form, "tabSavage");
                 FormHarness.Raise(form, "buttonGenSavGradMap_Click");
                 SavageryMap map = FormHarness.Get<SavageryMap>(form, "savageryMap");
