@@ -10,22 +10,59 @@ namespace ObviLio
 	/// </summary>
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		/// <summary>
-		/// Keeps the param set's usingPWSavMap in step with the checkbox. Setting Checked back to
-		/// false below re-enters this handler, and the early return at the top ends that second
-		/// call.
-		/// </summary>
 		private void checkBoxPWSavMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWSavMap, ref worldGenFileManager.CurrentParamSet.usingPWSavMap,
+				ref worldGenFileManager.CurrentParamSet.usingSavMap, ExportSavageryMap);
+		}
+
+		private void checkBoxPWElevMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWElevMap, ref worldGenFileManager.CurrentParamSet.usingPWElevMap,
+				ref worldGenFileManager.CurrentParamSet.usingElevMap, ExportElevationMap);
+		}
+
+		private void checkBoxPWRainfallMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWRainfallMap, ref worldGenFileManager.CurrentParamSet.usingPWRainMap,
+				ref worldGenFileManager.CurrentParamSet.usingRainMap, ExportRainfallMap);
+		}
+
+		private void checkBoxPWTempMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWTempMap, ref worldGenFileManager.CurrentParamSet.usingPWTemperatureMap,
+				ref worldGenFileManager.CurrentParamSet.usingTemperatureMap, ExportTemperatureMap);
+		}
+
+		private void checkBoxPWDrainMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWDrainMap, ref worldGenFileManager.CurrentParamSet.usingPWDrainMap,
+				ref worldGenFileManager.CurrentParamSet.usingDrainMap, ExportDrainageMap);
+		}
+
+		private void checkBoxPWVolcMap_CheckedChanged(object sender, System.EventArgs e)
+		{
+			PWMapCheckedChanged(checkBoxPWVolcMap, ref worldGenFileManager.CurrentParamSet.usingPWVolcMap,
+				ref worldGenFileManager.CurrentParamSet.usingVolcMap, ExportVolcanismMap);
+		}
+
+		/// <summary>
+		/// Keeps a param set's usingPW flag in step with its checkbox, for the map that exportMap
+		/// writes into the set; usingMap is the set's flag for map data of that kind. Setting
+		/// Checked back to false below re-enters the checkbox's handler, and the early return at
+		/// the top ends that second call.
+		/// </summary>
+		private void PWMapCheckedChanged(CheckBox checkBox, ref bool usingPWMap, ref bool usingMap, Action exportMap)
 		{
 			// The two match when a change came from code rather than the user, including the
 			// reverts below, so nothing is redone.
-			if(checkBoxPWSavMap.Checked == worldGenFileManager.CurrentParamSet.usingPWSavMap)
+			if(checkBox.Checked == usingPWMap)
 			{
 				// no change
 				return;
 			}
 
-			if(checkBoxPWSavMap.Checked)
+			if(checkBox.Checked)
 			{
 				// Both ratios come from the same helper and are compared exactly, so the DF size
 				// and the PW width/height must give the same ratio value.
@@ -37,13 +74,13 @@ namespace ObviLio
 					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
 						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
 						" set so that they match.");
-					// This re-enters the handler. usingPWSavMap is still false at that point, so
+					// This re-enters the handler. usingPWMap is still false at that point, so
 					// the second call returns at the first check.
-					checkBoxPWSavMap.Checked = false;
+					checkBox.Checked = false;
 					return;
 				}
 				
-				if(worldGenFileManager.CurrentParamSet.usingSavMap)
+				if(usingMap)
 				{
 					// Warn the users that they are losing the custom map data they already
 					// have in the param set
@@ -54,268 +91,23 @@ namespace ObviLio
 					if(result == DialogResult.No)
 					{
 						// Leave everything be
-						checkBoxPWSavMap.Checked = false;
+						checkBox.Checked = false;
 						return;
 					}
 				}
 				// Both flags are set: the PW map replaces the attached map data and also counts as
-				// savagery map data in use.
-				worldGenFileManager.CurrentParamSet.usingPWSavMap = true;
-				worldGenFileManager.CurrentParamSet.usingSavMap = true; 
+				// map data of its kind in use.
+				usingPWMap = true;
+				usingMap = true; 
 				// Rejection parameters are set before the export, and the UI is synced only after
 				// both are done.
 				SetRejectionParameters();
-				ExportSavageryMap();
+				exportMap();
 			}
 			else
 			{
-				// usingSavMap stays set, so the param set still counts as using savagery map data.
-				worldGenFileManager.CurrentParamSet.usingPWSavMap = false;
-			}
-
-			ColorizeControls();
-			SyncParameterSetToUI();
-		}
-
-		/// <summary>
-		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the elevation map.
-		/// </summary>
-		private void checkBoxPWElevMap_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if(checkBoxPWElevMap.Checked == worldGenFileManager.CurrentParamSet.usingPWElevMap)
-			{
-				return;
-			}
-
-			if(checkBoxPWElevMap.Checked)
-			{
-				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
-				double pwMapRatio = GetMapAspectRatio(width,height);
-				if(dfMapRatio != pwMapRatio)
-				{
-					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
-						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
-						" set so that they match.");
-					checkBoxPWElevMap.Checked = false;
-					return;
-				}
-
-				if(worldGenFileManager.CurrentParamSet.usingElevMap)
-				{
-					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
-						" pre-set map data attached to it. Are you sure you want to discard it?",
-						"Use PW Map",
-						MessageBoxButtons.YesNo);
-					if(result == DialogResult.No)
-					{
-						checkBoxPWElevMap.Checked = false;
-						return;
-					}
-				}
-				worldGenFileManager.CurrentParamSet.usingPWElevMap = true;
-				worldGenFileManager.CurrentParamSet.usingElevMap = true;
-				SetRejectionParameters();
-				ExportElevationMap();
-			}
-			else
-			{
-				worldGenFileManager.CurrentParamSet.usingPWElevMap = false;
-			}
-
-			ColorizeControls();
-			SyncParameterSetToUI();
-		}
-
-		/// <summary>
-		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the rainfall map.
-		/// </summary>
-		private void checkBoxPWRainfallMap_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if(checkBoxPWRainfallMap.Checked == worldGenFileManager.CurrentParamSet.usingPWRainMap)
-			{
-				return;
-			}
-
-			if(checkBoxPWRainfallMap.Checked)
-			{
-				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
-				double pwMapRatio = GetMapAspectRatio(width,height);
-				if(dfMapRatio != pwMapRatio)
-				{
-					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
-						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
-						" set so that they match.");
-					checkBoxPWRainfallMap.Checked = false;
-					return;
-				}
-
-				if(worldGenFileManager.CurrentParamSet.usingRainMap)
-				{
-					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
-						" pre-set map data attached to it. Are you sure you want to discard it?",
-						"Use PW Map",
-						MessageBoxButtons.YesNo);
-					if(result == DialogResult.No)
-					{
-						checkBoxPWRainfallMap.Checked = false;
-						return;
-					}
-				}
-				worldGenFileManager.CurrentParamSet.usingPWRainMap = true;
-				worldGenFileManager.CurrentParamSet.usingRainMap = true;
-				SetRejectionParameters();
-				ExportRainfallMap();
-			}
-			else
-			{
-				worldGenFileManager.CurrentParamSet.usingPWRainMap = false;
-			}
-
-			ColorizeControls();
-			SyncParameterSetToUI();
-		}
-
-		/// <summary>
-		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the temperature map.
-		/// </summary>
-		private void checkBoxPWTempMap_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if(checkBoxPWTempMap.Checked == worldGenFileManager.CurrentParamSet.usingPWTemperatureMap)
-			{
-				return;
-			}
-
-			if(checkBoxPWTempMap.Checked)
-			{
-				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
-				double pwMapRatio = GetMapAspectRatio(width,height);
-				if(dfMapRatio != pwMapRatio)
-				{
-					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
-						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
-						" set so that they match.");
-					checkBoxPWTempMap.Checked = false;
-					return;
-				}
-
-				if(worldGenFileManager.CurrentParamSet.usingTemperatureMap)
-				{
-					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
-						" pre-set map data attached to it. Are you sure you want to discard it?",
-						"Use PW Map",
-						MessageBoxButtons.YesNo);
-					if(result == DialogResult.No)
-					{
-						checkBoxPWTempMap.Checked = false;
-						return;
-					}
-				}
-				worldGenFileManager.CurrentParamSet.usingPWTemperatureMap = true;
-				worldGenFileManager.CurrentParamSet.usingTemperatureMap = true;
-				SetRejectionParameters();
-				ExportTemperatureMap();
-			}
-			else
-			{
-				worldGenFileManager.CurrentParamSet.usingPWTemperatureMap = false;
-			}
-
-			ColorizeControls();
-			SyncParameterSetToUI();
-		}
-
-		/// <summary>
-		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the drainage map.
-		/// </summary>
-		private void checkBoxPWDrainMap_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if(checkBoxPWDrainMap.Checked == worldGenFileManager.CurrentParamSet.usingPWDrainMap)
-			{
-				return;
-			}
-
-			if(checkBoxPWDrainMap.Checked)
-			{
-				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
-				double pwMapRatio = GetMapAspectRatio(width,height);
-				if(dfMapRatio != pwMapRatio)
-				{
-					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
-						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
-						" set so that they match.");
-					checkBoxPWDrainMap.Checked = false;
-					return;
-				}
-
-				if(worldGenFileManager.CurrentParamSet.usingDrainMap)
-				{
-					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
-						" pre-set map data attached to it. Are you sure you want to discard it?",
-						"Use PW Map",
-						MessageBoxButtons.YesNo);
-					if(result == DialogResult.No)
-					{
-						checkBoxPWDrainMap.Checked = false;
-						return;
-					}
-				}
-				worldGenFileManager.CurrentParamSet.usingPWDrainMap = true;
-				worldGenFileManager.CurrentParamSet.usingDrainMap = true;
-				SetRejectionParameters();
-				ExportDrainageMap();
-			}
-			else
-			{
-				worldGenFileManager.CurrentParamSet.usingPWDrainMap = false;
-			}
-
-			ColorizeControls();
-			SyncParameterSetToUI();
-		}
-
-		/// <summary>
-		/// The same steps as checkBoxPWSavMap_CheckedChanged, for the volcanism map.
-		/// </summary>
-		private void checkBoxPWVolcMap_CheckedChanged(object sender, System.EventArgs e)
-		{
-			if(checkBoxPWVolcMap.Checked == worldGenFileManager.CurrentParamSet.usingPWVolcMap)
-			{
-				return;
-			}
-
-			if(checkBoxPWVolcMap.Checked)
-			{
-				double dfMapRatio = GetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX,worldGenFileManager.CurrentParamSet.SizeY);
-				double pwMapRatio = GetMapAspectRatio(width,height);
-				if(dfMapRatio != pwMapRatio)
-				{
-					System.Windows.Forms.MessageBox.Show("DF Param set aspect ratio must match PW aspect ratio. You" +
-						" must either change the map ratio of your PW map or change the size dimensions of your DF param" +
-						" set so that they match.");
-					checkBoxPWVolcMap.Checked = false;
-					return;
-				}
-
-				if(worldGenFileManager.CurrentParamSet.usingVolcMap)
-				{
-					DialogResult result = System.Windows.Forms.MessageBox.Show("This param set has" +
-						" pre-set map data attached to it. Are you sure you want to discard it?",
-						"Use PW Map",
-						MessageBoxButtons.YesNo);
-					if(result == DialogResult.No)
-					{
-						checkBoxPWVolcMap.Checked = false;
-						return;
-					}
-				}
-				worldGenFileManager.CurrentParamSet.usingPWVolcMap = true;
-				worldGenFileManager.CurrentParamSet.usingVolcMap = true;
-				SetRejectionParameters();
-				ExportVolcanismMap();
-			}
-			else
-			{
-				worldGenFileManager.CurrentParamSet.usingPWVolcMap = false;
+				// usingMap stays set, so the param set still counts as using map data of this kind.
+				usingPWMap = false;
 			}
 
 			ColorizeControls();
