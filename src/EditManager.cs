@@ -87,7 +87,7 @@ namespace ObviLio
         }
 
         /// <summary>
-        /// Returns false without stamping until the first timer tick, and while no stroke is in
+        /// Returns false without stamping until the next timer tick, and while no stroke is in
         /// progress. The maps argument is not used here.
         /// </summary>
         public bool Edit(int x, int y, Map[] maps)
@@ -122,6 +122,7 @@ namespace ObviLio
                 }
             }
 
+            timerElapsed = false;
             return true;
         }
 

@@ -103,7 +103,7 @@ namespace ObviLio
 		  *(pSource) = color.B; 			  
 		  *(pSource + 1) = color.G; 
 		  *(pSource + 2) = color.R;
-		  *(pSource + 3) = (byte)255;
+		  *(pSource + 3) = color.A;
 
 		}
 
@@ -124,8 +124,7 @@ namespace ObviLio
 
 			byte* pSource = (byte *)data.Scan0.ToPointer() + y * data.Stride + x*4;
 
-			// Alpha is not read back; SetPixel always writes 255, so colours round-trip opaque.
-			pixel=Color.FromArgb(*(pSource+2),*(pSource+1),*pSource); 
+			pixel=Color.FromArgb(*(pSource+3),*(pSource+2),*(pSource+1),*pSource); 
 		  
 			return pixel;
 		}

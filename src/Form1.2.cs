@@ -288,8 +288,8 @@ namespace ObviLio
 					}
 				}
 			
-				// Check that the text is only Alphanumeric
-				if(IsValidAlphaNumeric(text) == false)
+				// Check that the text is only Alphanumeric, and not empty
+				if(text.Length == 0 || IsValidAlphaNumeric(text) == false)
 				{
 					// The text is cleared so the rejected name is not left in the box.
 					comboBoxParamSetName.Text = "";
@@ -796,6 +796,7 @@ namespace ObviLio
 			Rectangle destRect = new Rectangle(0,0,scaledBitmap.Width,scaledBitmap.Height);
 			Rectangle srcRect = new Rectangle(0,0,biomeBitmap.Width,biomeBitmap.Height);
 			graphics.DrawImage(biomeBitmap,destRect,srcRect,GraphicsUnit.Pixel);
+			graphics.Dispose();
 			// The previous preview image is disposed because the picture box does not dispose
 			// replaced images.
 			if(this.picBoxBiomeMap.Image != null)
@@ -838,6 +839,7 @@ namespace ObviLio
 			Rectangle destRect = new Rectangle(0,0,temp.Width,temp.Height);
 			Rectangle srcRect = new Rectangle(0,0,biomeBitmap.Width,biomeBitmap.Height);
 			graphics.DrawImage(biomeBitmap,destRect,srcRect,GraphicsUnit.Pixel);
+			graphics.Dispose();
 			if(this.picBoxBiomeMap.Image != null)
 			{
 				this.picBoxBiomeMap.Image.Dispose();

@@ -122,10 +122,10 @@ namespace ObviLio
             comboBoxTempZoom.SelectedIndex = 0;
             picBoxTempMap.Cursor = reticleSmall;
             picBoxTempNoise.Cursor = Cursors.NoMove2D;
-            // The same stream feeds both gradient-centre buttons. It is only closed after the
-            // second Image.FromStream below.
+            // Both gradient-centre buttons get a copy of the hand image, so neither needs the
+            // stream, which is closed below.
             Stream s = a.GetManifestResourceStream("ObviLio.Hand.bmp");
-            buttonTempGradCenter.Image = Image.FromStream(s);
+            buttonTempGradCenter.Image = new Bitmap(Image.FromStream(s));
             buttonTempGradCenter.ImageAlign = ContentAlignment.TopLeft;
             settingGradCenter = false;
             //drain tab
@@ -140,7 +140,7 @@ namespace ObviLio
             comboBoxSavZoom.SelectedIndex = 0;
             comboBoxSavGradType.SelectedIndex = 0;
             picBoxSavMap.Cursor = reticleSmall;
-            buttonSetGradientCenter.Image = Image.FromStream(s);
+            buttonSetGradientCenter.Image = new Bitmap(buttonTempGradCenter.Image);
             s.Close();
             buttonSetGradientCenter.ImageAlign = ContentAlignment.TopLeft;
             settingSavGradCenter = false;

@@ -18,7 +18,7 @@ namespace ObviLio {
 
         public double K {
             get {
-                return -1.0 * slope * x - y;
+                return y - slope * x;
             }
         }
 

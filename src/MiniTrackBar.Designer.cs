@@ -90,6 +90,7 @@ namespace ObviLio {
 		
 		protected override void OnPaint(PaintEventArgs e) {
 			base.OnPaint(e);
+			Pen forePen = new Pen(this.ForeColor, 1);
 			
 			//DRAW LINE
 			Point lineStart;
@@ -112,11 +113,11 @@ namespace ObviLio {
 				lineEnd = new Point(center, secondPlace);
 			}
 			
-			e.Graphics.DrawLine(new Pen(new SolidBrush(this.ForeColor), 1),
+			e.Graphics.DrawLine(forePen,
 			                    lineStart, lineEnd);
 			
 			if (this.Focused) {
-				e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.DarkGray), 1),
+				e.Graphics.DrawRectangle(Pens.DarkGray,
 				                         this.focusRect);
 			}
 			
@@ -144,7 +145,7 @@ namespace ObviLio {
 					tickStart = new Point(tickPlace1, currentPos);
 					tickEnd = new Point(tickPlace2, currentPos);
 				}
-				e.Graphics.DrawLine(new Pen(new SolidBrush(this.ForeColor), 1),
+				e.Graphics.DrawLine(forePen,
 				                    tickStart, tickEnd);
 			}
 			
@@ -166,12 +167,13 @@ namespace ObviLio {
 			Rectangle innerTrackerArea = new Rectangle(trackerArea.X + 1, trackerArea.Y + 1,
 			                                           trackerArea.Width - 2, trackerArea.Height - 2);
 			
-			e.Graphics.FillRectangle(new SolidBrush(SystemColors.Control),
+			e.Graphics.FillRectangle(SystemBrushes.Control,
 			                         trackerArea);
-			e.Graphics.DrawRectangle(new Pen(new SolidBrush(this.ForeColor), 1),
+			e.Graphics.DrawRectangle(forePen,
 			                         trackerArea);
-			e.Graphics.DrawRectangle(new Pen(new SolidBrush(Color.DarkGray), 1),
+			e.Graphics.DrawRectangle(Pens.DarkGray,
 			                         innerTrackerArea);
+			forePen.Dispose();
 		}
 		
 		protected override void OnGotFocus(EventArgs e) {

@@ -114,8 +114,9 @@ namespace ObviLio {
             double frequency = this.initialFrequency;
             double amplitude = this.initialAmplitude;
 
-
+            this.usingNoise1 = false;
             for (int i = 0; i < octaves; i++) {
+                this.usingNoise1 = !this.usingNoise1;
                 height += (getNearestNoise(X * frequency, Y * frequency) * amplitude);
 
                 frequency *= 2;
@@ -168,8 +169,8 @@ namespace ObviLio {
             else {
                 noise = this.noise2;
             }
-            int x = ((int)Math.Round(X) + width) % width;
-            int y = ((int)Math.Round(Y) + height) % height;
+            int x = Modulo((int)Math.Round(X), width);
+            int y = Modulo((int)Math.Round(Y), height);
 
             double ret = noise[x, y];
 

@@ -404,9 +404,7 @@ namespace ObviLio
             // The pole angle is turned by 90 degrees to get the slope of the line. Near angles of
             // 0 or pi, tan grows very large and the line becomes close to vertical.
             double slope = Math.Tan(poleDirectionAngle - (Math.PI / 2.0));
-            // Y is negated so that screen rows (which grow downward) match the math convention of
-            // y growing upward.
-            Line heartLine = new Line(heartLocation.X, -(double)heartLocation.Y, slope);
+            Line heartLine = new Line(heartLocation.X, (double)heartLocation.Y, slope);
 
             // This diagonal length is not used in this method.
             double maxHeartDist = Math.Sqrt((double)(width * width) + (double)(height * height));

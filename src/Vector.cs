@@ -34,6 +34,7 @@ namespace ObviLio
 
     /// <summary>
     /// Turns the angle between the vectors into the 0 to 2pi convention of GetUnitVectorFromAngle.
+    /// The vectors are taken with y pointing up, so with vec1 (1, 0) the vector (0, 1) gives 0.
     /// A zero-length vector gives NaN.
     /// </summary>
     public static double Angle(Vector vec1, Vector vec2)

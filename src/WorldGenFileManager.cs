@@ -470,8 +470,8 @@ namespace ObviLio
 
         public void SaveFile()
         {
-            // An empty path means nothing was imported. A null path would pass this check.
-            if (worldGenFilePath == "")
+            // An empty or null path means nothing was imported.
+            if (string.IsNullOrEmpty(worldGenFilePath))
             {
                 MessageBox.Show("In order to export a world gen file you must"
                     + " first import one!", "Export without Import.",

@@ -74,5 +74,55 @@ namespace ObviLio.Tests
             // stays dry.
             Assert.True(rain.GetMapData(34, 10) < rain.GetMapData(39, 10) / 10);
         }
+
+        [Fact]
+        public void NormalizeMapTakesTheLowestValueTo0AndTheHighestTo1()
+        {
+            Map map = new Map(3, 1);
+            map.SetMapData(0, 0, 2);
+            map.SetMapData(1, 0, 3);
+            map.SetMapData(2, 0, 6);
+
+            map.NormalizeMap();
+
+            Assert.Equal(0, map.GetMapData(0, 0));
+            Assert.Equal(0.25, map.GetMapData(1, 0));
+            Assert.Equal(1, map.GetMapData(2, 0));
+        }
+
+        [Fact]
+        public void LinearTemperatureGradientIsColdestOnTheLineThroughTheHeart()
+        {
+            // A pole at 135 degrees gives the line through the heart a slope of 1.
+            Assert.Equal(0, new Line(100, 60, 1).DistanceFromPoint(120, 80), 9);
+            TemperatureMap map = new TemperatureMap(200, 120, new FinalElevationMap(200, 120));
+            map.GradientType = 0;
+            map.HeartLocation = new Point(100, 60);
+            map.PoleDirectionAngle = 3 * Math.PI / 4;
+
+            map.GenerateGradientMap();
+            map.CombineMaps();
+
+            Assert.Equal(0, map.GetMapData(100, 60), 6);
+            Assert.Equal(0, map.GetMapData(120, 80), 6);
+            Assert.True(map.GetMapData(0, 119) > 0.9);
+        }
+
+        [Fact]
+        public void FastBitmapWritesAndReadsBackAlpha()
+        {
+            using (Bitmap bitmap = new Bitmap(2, 1))
+            {
+                FastBitmap fast = new FastBitmap(bitmap);
+                fast.BeginWrite();
+                fast.SetPixel(0, 0, Color.FromArgb(128, 10, 20, 30));
+                fast.End();
+                Assert.Equal(Color.FromArgb(128, 10, 20, 30).ToArgb(), bitmap.GetPixel(0, 0).ToArgb());
+
+                fast.BeginRead();
+                Assert.Equal(128, fast.GetPixel(0, 0).A);
+                fast.End();
+            }
+        }
     }
 }
