@@ -48,8 +48,8 @@ namespace ObviLio
         /// </summary>
         public int TurbulanceFeatureSize { set { int trackbarTurbFreq = value; this.turbInitFrequency = turbScaleMin + ((double)trackbarTurbFreq * (double)trackbarTurbFreq * trackbarTurbScale); } }
         public int NoiseFeatureSize { set { int trackbarNoiseFreq = value; this.noiseInitFrequency = noiseScaleMin + ((double)trackbarNoiseFreq * (double)trackbarNoiseFreq * trackbarNoiseScale); } }
-        public int TurbSmoothness { set { int trackbarTurbSmooth = value; this.turbAmpChange = trackbarTurbSmooth * ampScale; } }
-        public int NoiseSmoothness { set { int trackbarNoiseSmooth = value; this.noiseAmpChange = trackbarNoiseSmooth * ampScale; } }
+        public int TurbSmoothness { set { this.turbAmpChange = value * ampScale; } }
+        public int NoiseSmoothness { set { this.noiseAmpChange = value * ampScale; } }
         public Map StandardNoiseMap { get { return standardNoiseMap; } }
         public Map TurbulanceMap { get { return turbulanceMap; } }
         public bool UseTurbulanceForNoise { get { return useTurbulanceForNoise; } set { useTurbulanceForNoise = value; } }
@@ -103,8 +103,7 @@ namespace ObviLio
             {
                 for (int x = 0; x < width; x++)
                 {
-                    double val = turbNoise.GetSmoothSkewedTurbulance(x, y);
-                    turbulanceMap.SetMapData(x, y, val);
+                    turbulanceMap.SetMapData(x, y, turbNoise.GetSmoothSkewedTurbulance(x, y));
                 }
             }
 
@@ -148,8 +147,7 @@ namespace ObviLio
             {
                 for (int x = 0; x < width; x++)
                 {
-                    double val = turbulanceMap.GetMapData(x, y);
-                    Color color = ColorHelper.GetGreyColorFromValue(val);
+                    Color color = ColorHelper.GetGreyColorFromValue(turbulanceMap.GetMapData(x, y));
                     for (int pixY = y * zoomFactor; pixY < y * zoomFactor + zoomFactor; pixY++)
                     {
                         for (int pixX = x * zoomFactor; pixX < x * zoomFactor + zoomFactor; pixX++)
@@ -181,8 +179,7 @@ namespace ObviLio
             {
                 for (int x = 0; x < width; x++)
                 {
-                    double val = standardNoiseMap.GetMapData(x, y);
-                    Color color = ColorHelper.GetGreyColorFromValue(val);
+                    Color color = ColorHelper.GetGreyColorFromValue(standardNoiseMap.GetMapData(x, y));
                     for (int pixY = y * zoomFactor; pixY < y * zoomFactor + zoomFactor; pixY++)
                     {
                         for (int pixX = x * zoomFactor; pixX < x * zoomFactor + zoomFactor; pixX++)

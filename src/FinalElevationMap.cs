@@ -42,8 +42,7 @@ namespace ObviLio
 		{
 			set
 			{
-				int temp = value;
-				turbulanceWeight = (double)temp/100.0;
+				turbulanceWeight = (double)value/100.0;
 			}			
 		}
 		
@@ -51,8 +50,7 @@ namespace ObviLio
 		{
 			set
 			{
-				int temp = value;
-				noiseWeight = (double)temp/100.0;
+				noiseWeight = (double)value/100.0;
 			}			
 		}
 

@@ -25,9 +25,8 @@ namespace ObviLio {
 
         public int Smoothness {
             set {
-                int val = value;
                 // Per-octave amplitude multiplier, e.g. 60 gives 0.6, the constructor default.
-                this.ampChange = val * ampScale;
+                this.ampChange = value * ampScale;
             }
         }
 
@@ -142,8 +141,7 @@ namespace ObviLio {
             fBitmap.BeginWrite();
             for (int y = 0; y < height; y++) {
                 for (int x = 0; x < width; x++) {
-                    double val = GetMapData(x, y);
-                    Color color = ColorHelper.GetGreyColorFromValue(val);
+                    Color color = ColorHelper.GetGreyColorFromValue(GetMapData(x, y));
                     for (int v = y * zoomFactor; v < (y * zoomFactor) + zoomFactor; v++) {
                         for (int u = x * zoomFactor; u < (x * zoomFactor) + zoomFactor; u++) {
                             fBitmap.SetPixel(u, v, color);
@@ -174,19 +172,19 @@ namespace ObviLio {
             bWrite.Write(this.ampChange);
             bWrite.Write(this.useTurbulence);
             // A missing field writes no values, and the presence flags let the reader skip it.
-            bool nf1 = !(noiseField1 == null);
-            bool nf2 = !(noiseField2 == null);
-            bWrite.Write(nf1);
-            bWrite.Write(nf2);
+            bool hasNoiseField1 = !(noiseField1 == null);
+            bool hasNoiseField2 = !(noiseField2 == null);
+            bWrite.Write(hasNoiseField1);
+            bWrite.Write(hasNoiseField2);
 
 
             for (int y = 0; y < height; y++) {
                 for (int x = 0; x < width; x++) {
-                    if (nf1) {
+                    if (hasNoiseField1) {
                         bWrite.Write(noiseField1[x, y]);
                     }
 
-                    if (nf2) {
+                    if (hasNoiseField2) {
                         bWrite.Write(noiseField2[x, y]);
                     }
                 }
@@ -209,12 +207,12 @@ namespace ObviLio {
             newMap.initFrequency = bRead.ReadDouble();
             newMap.ampChange = bRead.ReadDouble();
             newMap.useTurbulence = bRead.ReadBoolean();
-            bool nfExist1 = bRead.ReadBoolean();
-            bool nfExist2 = bRead.ReadBoolean();
-            if (nfExist1) {
+            bool hasNoiseField1 = bRead.ReadBoolean();
+            bool hasNoiseField2 = bRead.ReadBoolean();
+            if (hasNoiseField1) {
                 newMap.noiseField1 = new double[w, h];
             }
-            if (nfExist2) {
+            if (hasNoiseField2) {
                 newMap.noiseField2 = new double[w, h];
             }
             for (int y = 0; y < h; y++) {
@@ -222,10 +220,10 @@ namespace ObviLio {
                     // Height values come from the base map already read; only the noise field
                     // values are read in this loop.
                     newMap.SetMapData(x, y, baseMap.GetMapData(x, y));
-                    if (nfExist1) {
+                    if (hasNoiseField1) {
                         newMap.noiseField1[x, y] = bRead.ReadDouble();
                     }
-                    if (nfExist2) {
+                    if (hasNoiseField2) {
                         newMap.noiseField2[x, y] = bRead.ReadDouble();
                     }
                 }

@@ -158,8 +158,7 @@ namespace ObviLio {
                     v[y2 * 4 + x2] = noise[Modulo(x, width), Modulo(y, height)];
                 }
             }
-            double ret = this.BicubicInterpolate(v, fractX, fractY);
-            return ret;
+            return this.BicubicInterpolate(v, fractX, fractY);
         }
         private double getNearestNoise(double X, double Y) {
             double[,] noise;
@@ -172,18 +171,15 @@ namespace ObviLio {
             int x = Modulo((int)Math.Round(X), width);
             int y = Modulo((int)Math.Round(Y), height);
 
-            double ret = noise[x, y];
-
-            return ret;
+            return noise[x, y];
         }
-        public static double[,] GenerateNoise(int width, int height, Random RandomGenerator) {
+        public static double[,] GenerateNoise(int width, int height, Random randomGenerator) {
             double[,] noise = new double[width, height];
             for (int x = 0; x < width; x++) {
                 for (int y = 0; y < height; y++) {
                     // Uniform values in [-1, 1), so the field mean is near zero and the sign is
                     // meaningful to DeLoopNoiseField.
-                    double val = RandomGenerator.NextDouble() * 2 - 1;
-                    noise[x, y] = val;
+                    noise[x, y] = randomGenerator.NextDouble() * 2 - 1;
                 }
             }
             return noise;
@@ -209,8 +205,7 @@ namespace ObviLio {
             a2 = CubicInterpolate(v[8], v[9], v[10], v[11], muX);
             a3 = CubicInterpolate(v[12], v[13], v[14], v[15], muX);
             // Interpolates each row across X, then the four row results across Y.
-            double x = CubicInterpolate(a0, a1, a2, a3, muY);
-            return x;
+            return CubicInterpolate(a0, a1, a2, a3, muY);
         }
         /// <summary>
         /// Floored modulo whose result takes the divisor's sign, e.g. Modulo(-1, 10) = 9 where -1 %
@@ -228,28 +223,28 @@ namespace ObviLio {
             for (int i = 0; i < width; i++) {
                 for (int j = 0; j < height; j++) {
                     double val = noise[i, j];
-                    bool positive;
+                    bool isNegative;
                     // Zero counts with the non-negative values, yet only strictly positive
                     // neighbours match it.
                     if (val < 0) {
-                        positive = true;
+                        isNegative = true;
                     }
                     else {
-                        positive = false;
+                        isNegative = false;
                     }
-                    bool touchGround = false;
+                    bool hasSameSignNeighbour = false;
                     int y = j - 1;
                     int x = i;
                     // Neighbours outside the field are skipped rather than wrapped, so edge cells
                     // have fewer chances to match.
                     if (x >= 0 && x <= width - 1 && y >=0 && y <= height - 1) {
 
-                        double val2 = noise[x, y];
-                        if (val2 < 0 && positive != false) {
-                            touchGround = true;
+                        double neighbourVal = noise[x, y];
+                        if (neighbourVal < 0 && isNegative != false) {
+                            hasSameSignNeighbour = true;
                         }
-                        else if (val2 > 0 && !positive) {
-                            touchGround = true;
+                        else if (neighbourVal > 0 && !isNegative) {
+                            hasSameSignNeighbour = true;
                         }
                     }
 
@@ -257,12 +252,12 @@ namespace ObviLio {
                     x = i - 1;
                     if (x >= 0 && x <= width - 1 && y >= 0 && y <= height - 1) {
 
-                        double val3 = noise[x, y];
-                        if (val3 < 0 && positive != false) {
-                            touchGround = true;
+                        double neighbourVal = noise[x, y];
+                        if (neighbourVal < 0 && isNegative != false) {
+                            hasSameSignNeighbour = true;
                         }
-                        else if (val3 > 0 && !positive) {
-                            touchGround = true;
+                        else if (neighbourVal > 0 && !isNegative) {
+                            hasSameSignNeighbour = true;
                         }
                     }
 
@@ -270,12 +265,12 @@ namespace ObviLio {
                     x = i + 1;
                     if (x >= 0 && x <= width - 1 && y >= 0 && y <= height - 1) {
 
-                        double val4 = noise[x, y];
-                        if (val4 < 0 && positive != false) {
-                            touchGround = true;
+                        double neighbourVal = noise[x, y];
+                        if (neighbourVal < 0 && isNegative != false) {
+                            hasSameSignNeighbour = true;
                         }
-                        else if (val4 > 0 && !positive) {
-                            touchGround = true;
+                        else if (neighbourVal > 0 && !isNegative) {
+                            hasSameSignNeighbour = true;
                         }
                     }
 
@@ -283,17 +278,17 @@ namespace ObviLio {
                     x = i;
                     if (x >= 0 && x <= width - 1 && y >= 0 && y <= height - 1) {
 
-                        double val5 = noise[x, y];
-                        if (val5 < 0 && positive != false) {
-                            touchGround = true;
+                        double neighbourVal = noise[x, y];
+                        if (neighbourVal < 0 && isNegative != false) {
+                            hasSameSignNeighbour = true;
                         }
-                        else if (val5 > 0 && !positive) {
-                            touchGround = true;
+                        else if (neighbourVal > 0 && !isNegative) {
+                            hasSameSignNeighbour = true;
                         }
                     }
 
                     // Isolated single-cell signs are flipped to join their surroundings.
-                    if (!touchGround) {
+                    if (!hasSameSignNeighbour) {
                         noise[i, j] *= -1;
                     }
                 }

@@ -89,21 +89,21 @@ namespace ObviLio
         /// </summary>
         public double GetRipple(double collisionFactor, double distanceFromBoundary, double maxDistance, double rippleFrequency, double amplitude)
         {
-            double riffle;
+            double ripple;
 
             //positive collion = mountains
             if (collisionFactor >= 0)
             {
                 // At distance 0 this is (1 + 1) * amplitude * collisionFactor; at maxDistance both
                 // terms are 0.
-                riffle = (Math.Pow(Math.Cos(distanceFromBoundary * rippleFrequency) * ((-distanceFromBoundary / maxDistance) + 1), 2) + ((-distanceFromBoundary / maxDistance) + 1)) * amplitude * collisionFactor;
+                ripple = (Math.Pow(Math.Cos(distanceFromBoundary * rippleFrequency) * ((-distanceFromBoundary / maxDistance) + 1), 2) + ((-distanceFromBoundary / maxDistance) + 1)) * amplitude * collisionFactor;
             }
             // negative collision = seafloor trench
             else
             {
-                riffle = (Math.Pow(Math.Cos(distanceFromBoundary * rippleFrequency) * ((-distanceFromBoundary / maxDistance) + 1), 2) + ((-distanceFromBoundary / maxDistance) + 1)) * amplitude * collisionFactor;
+                ripple = (Math.Pow(Math.Cos(distanceFromBoundary * rippleFrequency) * ((-distanceFromBoundary / maxDistance) + 1), 2) + ((-distanceFromBoundary / maxDistance) + 1)) * amplitude * collisionFactor;
             }
-            return riffle;
+            return ripple;
         }
 
         /// <summary>
@@ -133,21 +133,21 @@ namespace ObviLio
                 }
             }
 
-            int hop;
+            int attempts;
             int quadrant = 0;
 
             //generate plate seeds
             for (int i = 0; i < numberOfPlates; i++)
             {
-                hop = 0;
+                attempts = 0;
                 int seedX;
                 int seedY;
 
                 do
                 {
-                    hop++;
+                    attempts++;
                     // Gives up after 10000 tries so an overcrowded map can't loop forever.
-                    if (hop > 10000)
+                    if (attempts > 10000)
                     {
                         MessageBox.Show("Seeding tectonic plates has failed due to not enough room. If this is happening frequently try using fewer plates or a smaller plate minimum size.");
                         return;
@@ -231,7 +231,7 @@ namespace ObviLio
                 int plateID = plateDefMap[plotX, plotY].PlateID;
                 int indexX;
                 int indexY;
-                bool borderCheck = false;
+                bool hasFreeNeighbour = false;
 
                 lifeSpan[plateID]++;
 
@@ -256,7 +256,7 @@ namespace ObviLio
                     //check if growth is possible to go forward ==> add it to active plot list
                     else if (plateDefMap[indexX, indexY].PlateID == -1)
                     {
-                        borderCheck = true;
+                        hasFreeNeighbour = true;
 
                         // The growth chance varies slowly with how many steps this plate has
                         // taken: at most 0.3 above or below chance. For example, sin(1745 *
@@ -271,7 +271,7 @@ namespace ObviLio
                     }
                 }
 
-                if (borderCheck)
+                if (hasFreeNeighbour)
                 {
                     growthPlotList.Add(new Point(plotX, plotY));
                 }
@@ -480,8 +480,8 @@ namespace ObviLio
             {
                 for (int x = 0; x < width; x++)
                 {
-                    double totalRipple1 = 0;
-                    double totalRipple2 = 0;
+                    double weightedRippleSum = 0;
+                    double totalWeight = 0;
 
                     for (int i = 0; i < numberOfPlates; i++)
                     {
@@ -490,23 +490,23 @@ namespace ObviLio
                         double distanceFromBoundary = maxDistance - plateDefMap[x, y].DistanceList[i];
                         // Collision is measured between plate i and the cell's own plate. A plate
                         // against itself gives a factor of 0.
-                        double collisionFactor1 = GetCollisionFactor(plateList[i].SeedX, plateList[i].SeedY, plateList[i].Angle, plateList[plateDefMap[x, y].PlateID].SeedX, plateList[plateDefMap[x, y].PlateID].SeedY, plateList[plateDefMap[x, y].PlateID].Angle);
-                        double collision1 = GetRipple(collisionFactor1, plateDefMap[x, y].DistanceList[i], maxDistance, rippleFrequency, rippleAmplitude);
+                        double collisionFactor = GetCollisionFactor(plateList[i].SeedX, plateList[i].SeedY, plateList[i].Angle, plateList[plateDefMap[x, y].PlateID].SeedX, plateList[plateDefMap[x, y].PlateID].SeedY, plateList[plateDefMap[x, y].PlateID].Angle);
+                        double ripple = GetRipple(collisionFactor, plateDefMap[x, y].DistanceList[i], maxDistance, rippleFrequency, rippleAmplitude);
 
-                        totalRipple1 += collision1 * distanceFromBoundary;
-                        totalRipple2 += distanceFromBoundary;
+                        weightedRippleSum += ripple * distanceFromBoundary;
+                        totalWeight += distanceFromBoundary;
                     }
 
                     double finalRipple;
 
                     // No border within range: the cell keeps its smoothed base height.
-                    if (totalRipple2 == 0)
+                    if (totalWeight == 0)
                     {
                         finalRipple = 0;
                     }
                     else
                     {
-                        finalRipple = totalRipple1 / totalRipple2;
+                        finalRipple = weightedRippleSum / totalWeight;
                     }
                     mapData[x, y] += finalRipple;
                 }
@@ -579,7 +579,7 @@ namespace ObviLio
 
     class Plate
     {
-        int iD;
+        int id;
         int seedX;
         int seedY;
         bool isOnMapEdge;
@@ -587,9 +587,9 @@ namespace ObviLio
         bool raiseOnly;
         QuadrantName quadrant;
 
-        public Plate(int iD, int seedX, int seedY, int mapWidth, int mapHeight, Random randGen)
+        public Plate(int id, int seedX, int seedY, int mapWidth, int mapHeight, Random randGen)
         {
-            this.iD = iD;
+            this.id = id;
             this.seedX = seedX;
             this.seedY = seedY;
             isOnMapEdge = false;
@@ -628,7 +628,7 @@ namespace ObviLio
         }
         public int ID
         {
-            get { return iD; }
+            get { return id; }
         }
         public int SeedX
         {
