@@ -80,7 +80,7 @@ namespace ObviLio
 
       Point mapPoint = GetMapLocation(2, 2);
 
-      double elevation = 1 - elevationMap.GetMapData(mapPoint.X, mapPoint.Y);
+      double temperature = 1 - elevationMap.GetMapData(mapPoint.X, mapPoint.Y);
       double seaLevelTemp = 1 - seaLevelThreshold;
 
       if (elevationMap.GetMapData(mapPoint.X, mapPoint.Y) < seaLevelThreshold)
@@ -89,22 +89,22 @@ namespace ObviLio
       }
       else
       {
-        dewPoint = elevation - (elevation / 2);
+        dewPoint = temperature - (temperature / 2);
       }
 
     }
     /// <summary>
     /// Offset (2, 2) is the cloud centre. Any cell off the map returns (-1, -1).
     /// </summary>
-    private Point GetMapLocation(int xx, int yy)
+    private Point GetMapLocation(int offsetX, int offsetY)
     {
       Point p = new Point(-1, -1);
 
-      p.X = (int)(this.x) - 2 + xx;
+      p.X = (int)(this.x) - 2 + offsetX;
       if (p.X < 0 || p.X >= mapWidth)
         return new Point(-1, -1);
 
-      p.Y = (int)(this.y) - 2 + yy;
+      p.Y = (int)(this.y) - 2 + offsetY;
       if (p.Y < 0 || p.Y >= mapHeight)
         return new Point(-1, -1);
 
@@ -115,11 +115,11 @@ namespace ObviLio
     {
       Point mapPoint = GetMapLocation(2, 2);
 
-      double elevation = 1 - elevationMap.GetMapData(mapPoint.X, mapPoint.Y);
+      double temperature = 1 - elevationMap.GetMapData(mapPoint.X, mapPoint.Y);
       double seaLevelTemp = 1 - seaLevelThreshold;
 
       // Create a cloud of 5x5 dots diffused toward the outside edges.
-      double rainAmount = CalculateRainAmount(ref dewPoint, elevation, seaLevelTemp);
+      double rainAmount = CalculateRainAmount(ref dewPoint, temperature, seaLevelTemp);
       for (int y = 0; y < cloudSize; y++)
       {
         for (int x = 0; x < cloudSize; x++)

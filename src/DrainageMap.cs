@@ -216,7 +216,7 @@ namespace ObviLio
             {
                 for (int x = 0; x < width; x++)
                 {
-                    double sum = 0;
+                    double tileCount = 0;
                     double avg = 0;
 
                     for (int yfilt = 0; yfilt < filterSize; yfilt++)
@@ -230,7 +230,7 @@ namespace ObviLio
 
                             if (isOnMap(realx, realy))
                             {
-                                sum++;
+                                tileCount++;
                                 if (elevations.IsBelowSeaLevel(realx, realy))
                                 {
                                     avg += elevations.SeaLevelThreshold;
@@ -244,9 +244,9 @@ namespace ObviLio
 
                     }
 
-                    // The centre tile is always on the map, so sum is at least 1 and this never
+                    // The centre tile is always on the map, so tileCount is at least 1 and this never
                     // divides by zero.
-                    avg /= sum;
+                    avg /= tileCount;
                     double stdDev = 0;
 
                     for (int yfilt = 0; yfilt < filterSize; yfilt++)
@@ -274,7 +274,7 @@ namespace ObviLio
                         }
                     }
 
-                    stdDev = Math.Sqrt(stdDev / sum);
+                    stdDev = Math.Sqrt(stdDev / tileCount);
                     stdDevMap.SetMapData(x, y, stdDev);
                 }
             }

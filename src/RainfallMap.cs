@@ -95,8 +95,7 @@ namespace ObviLio
     {
       set
       {
-        int temp = value;
-        this.noiseWeight = temp * ampScale;
+        this.noiseWeight = value * ampScale;
       }
     }
 
@@ -104,8 +103,7 @@ namespace ObviLio
     {
       set
       {
-        int temp = value;
-        this.shadowWeight = temp * ampScale;
+        this.shadowWeight = value * ampScale;
       }
     }
 
@@ -245,16 +243,16 @@ namespace ObviLio
             double weight = editMan.CurrentEdit.GetWeight(x, y);
             if (weight > 0)
             {
-              double num = mapData[x, y] = 0;
+              double mapValue = mapData[x, y] = 0;
               if (shadowInitialized)
-                num += rainShadowMap.GetMapData(x, y) * shadowWeight;
+                mapValue += rainShadowMap.GetMapData(x, y) * shadowWeight;
               if (noiseMap.IsInitialized)
-                num += noiseMap.GetMapData(x, y) * noiseWeight;
-              num *= GetNormalizationFactor(x, y);
-              num = editMan.GetAllEditsForTile(x, y, num);
+                mapValue += noiseMap.GetMapData(x, y) * noiseWeight;
+              mapValue *= GetNormalizationFactor(x, y);
+              mapValue = editMan.GetAllEditsForTile(x, y, mapValue);
               // At weight 0.25, a base of 0.8 and altitude 0 give 0.8 * 0.75 = 0.6.
-              num = ((num * (1 - weight)) + (editMan.CurrentEdit.Altitude) * weight);
-              SetMapData(x, y, num);
+              mapValue = ((mapValue * (1 - weight)) + (editMan.CurrentEdit.Altitude) * weight);
+              SetMapData(x, y, mapValue);
             }
           }
         }
@@ -392,18 +390,18 @@ namespace ObviLio
 
       Vector v = Vector.GetUnitVectorFromAngle(angle);
 
-      int clonedX;
-      int clonedY;
+      int upwindX;
+      int upwindY;
 
       if (v.X < 0)
-        clonedX = expandedRain.Width - 1;
+        upwindX = expandedRain.Width - 1;
       else
-        clonedX = 0;
+        upwindX = 0;
 
       if (v.Y < 0)
-        clonedY = expandedRain.Height - 1;
+        upwindY = expandedRain.Height - 1;
       else
-        clonedY = 0;
+        upwindY = 0;
 
       // Insure there are no zero divides by forcing them to stay positive.
       double slopeX = Math.Abs(v.X / v.Y);
@@ -427,7 +425,7 @@ namespace ObviLio
       for (int x = slopeXcount - 1; x < expandedRain.Width; x += slopeXcount)
       {
         Cloud newCloud = new Cloud(expandedRain, expandedElev, elevations.SeaLevelThreshold);
-        newCloud.InitializeCloud(x, clonedY);
+        newCloud.InitializeCloud(x, upwindY);
         cloudList.Add(newCloud);
       }
 
@@ -435,7 +433,7 @@ namespace ObviLio
       for (int y = slopeYcount; y < expandedRain.Height - 1; y += slopeYcount)
       {
         Cloud newCloud = new Cloud(expandedRain, expandedElev, elevations.SeaLevelThreshold);
-        newCloud.InitializeCloud(clonedX, y);
+        newCloud.InitializeCloud(upwindX, y);
         cloudList.Add(newCloud);
       }
     }

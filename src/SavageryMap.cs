@@ -151,7 +151,7 @@ namespace ObviLio
         {
             set
             {
-                noiseWeight = ((double)value) * ampScale;
+                noiseWeight = value * ampScale;
             }
         }
 
@@ -159,7 +159,7 @@ namespace ObviLio
         {
             set
             {
-                gradientWeight = ((double)value) * ampScale;
+                gradientWeight = value * ampScale;
             }
         }
 
@@ -265,8 +265,7 @@ namespace ObviLio
                             originalNormVal *= GetNormalizationFactor(xIndex, yIndex);
                             originalNormVal = editMan.GetAllEditsForTile(xIndex, yIndex, originalNormVal);
 
-                            double editAlt = editMan.CurrentEdit.Altitude;
-                            double result = (originalNormVal * (1.0 - weight)) + (editAlt * weight);
+                            double result = (originalNormVal * (1.0 - weight)) + (editMan.CurrentEdit.Altitude * weight);
                             SetMapData(xIndex, yIndex, result);
                         }
                     }
@@ -357,7 +356,7 @@ namespace ObviLio
                 byte r = (byte)(color.R + ((255 - color.R) / 2));
                 byte g = (byte)(color.G + ((255 - color.G) / 2));
                 byte b = (byte)(color.B + ((255 - color.B) / 2));
-                color = Color.FromArgb((int)r, (int)g, (int)b);
+                color = Color.FromArgb(r, g, b);
             }
 
             for (int yIndex = y * zoomFactor; yIndex < (y * zoomFactor) + zoomFactor; yIndex++)

@@ -233,8 +233,7 @@ namespace ObviLio
         {
             set
             {
-                int i = (int)value;
-                noiseWeight = ((double)i) * ampScale;
+                noiseWeight = value * ampScale;
             }
         }
 
@@ -242,8 +241,7 @@ namespace ObviLio
         {
             set
             {
-                int i = (int)value;
-                gradientWeight = ((double)i) * ampScale;
+                gradientWeight = value * ampScale;
             }
         }
 
@@ -377,11 +375,10 @@ namespace ObviLio
                             originalNormVal *= GetNormalizationFactor(xIndex, yIndex);
                             originalNormVal = editMan.GetAllEditsForTile(xIndex, yIndex, originalNormVal);
 
-                            double editAlt = editMan.CurrentEdit.Altitude;
                             // Linear blend toward the brush altitude. For example, with weight
                             // 0.25, original 0.4 and altitude 0.8, the result is 0.4*0.75 +
                             // 0.8*0.25 = 0.5.
-                            double result = (originalNormVal * (1.0 - weight)) + (editAlt * weight);
+                            double result = (originalNormVal * (1.0 - weight)) + (editMan.CurrentEdit.Altitude * weight);
                             SetMapData(xIndex, yIndex, result);
                         }
                     }
@@ -404,7 +401,7 @@ namespace ObviLio
             // The pole angle is turned by 90 degrees to get the slope of the line. Near angles of
             // 0 or pi, tan grows very large and the line becomes close to vertical.
             double slope = Math.Tan(poleDirectionAngle - (Math.PI / 2.0));
-            Line heartLine = new Line(heartLocation.X, (double)heartLocation.Y, slope);
+            Line heartLine = new Line(heartLocation.X, heartLocation.Y, slope);
 
             // This diagonal length is not used in this method.
             double maxHeartDist = Math.Sqrt((double)(width * width) + (double)(height * height));
@@ -414,17 +411,14 @@ namespace ObviLio
                 for (int x = 0; x < width; x++)
                 {
                     double dist = 0;
-                    double dist1;
 
                     switch (gradientType)
                     {
                         case TemperatureGradients.Linear:
-                            dist1 = heartLine.DistanceFromPoint((double)x, (double)y);
-                            dist = Math.Abs(dist1);
+                            dist = Math.Abs(heartLine.DistanceFromPoint(x, y));
                             break;
                         case TemperatureGradients.Radial:
-                            dist1 = CalculateDistance(this.heartLocation.X, this.heartLocation.Y, x, y);
-                            dist = dist1;
+                            dist = CalculateDistance(this.heartLocation.X, this.heartLocation.Y, x, y);
                             break;
                     }
 
@@ -498,14 +492,14 @@ namespace ObviLio
                 byte r = (byte)(color.R + ((255 - color.R) / 2));
                 byte g = (byte)(color.G + ((255 - color.G) / 2));
                 byte b = (byte)(color.B + ((255 - color.B) / 2));
-                color = Color.FromArgb((int)r, (int)g, (int)b);
+                color = Color.FromArgb(r, g, b);
             }
             else if (elevations.IsAboveTreeLine(x, y) == true)
             {
                 byte r = (byte)(color.R + ((255 - color.R) / 2));
                 byte g = (byte)(color.G + ((255 - color.G) / 2));
                 byte b = (byte)(color.B + ((255 - color.B) / 2));
-                color = Color.FromArgb((int)r, (int)g, (int)b);
+                color = Color.FromArgb(r, g, b);
             }
 
             for (int yIndex = y * zoomFactor; yIndex < (y * zoomFactor) + zoomFactor; yIndex++)
