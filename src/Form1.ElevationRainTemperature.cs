@@ -147,7 +147,7 @@ namespace ObviLio
                     editManager.BeginEdit(this.brushSettings);
                     // The brush is applied to both the preview map and the elevation map itself,
                     // so the two stay in step during the stroke.
-                    editManager.Edit(col, row, new Map[] { this.finalElevationMap.PreviewMap, (Map) this.finalElevationMap });
+                    editManager.Edit(col, row, new Map[] { this.finalElevationMap.PreviewMap, this.finalElevationMap });
                     // Only the square the brush can touch is recombined and redrawn. For radius 2
                     // around (10,10), that is x = 8..12, y = 8..12, a 5×5 rectangle. It may extend
                     // past the map edge near borders.
@@ -178,7 +178,7 @@ namespace ObviLio
                         EditManager editManager = this.finalElevationMap.EditManager;
                         // Later moves reuse the brush settings captured at BeginEdit, so changing
                         // the brush mid-stroke does not affect the current stroke.
-                        editManager.Edit(col, row, new Map[] { this.finalElevationMap.PreviewMap, (Map)this.finalElevationMap });
+                        editManager.Edit(col, row, new Map[] { this.finalElevationMap.PreviewMap, this.finalElevationMap });
                         Rectangle previewChanges = new Rectangle((col - editManager.BrushSettings.Radius), row - editManager.BrushSettings.Radius, 2 * editManager.BrushSettings.Radius + 1, 2 * editManager.BrushSettings.Radius + 1);
                         this.finalElevationMap.CombineEdit(previewChanges);
                         this.finalElevationMap.DrawEdit(previewChanges);
@@ -600,8 +600,7 @@ namespace ObviLio
                         this.rainfallMap.DrawEdit(previewChanges);
                         this.picBoxRainMap.Invalidate();
                     }
-                    double data = this.rainfallMap.GetMapData(col, row);
-                    this.toolStripStatusLabel1.Text = "(" + col.ToString() + "," + row.ToString() + ")     Value = " + data.ToString();
+                    this.toolStripStatusLabel1.Text = "(" + col.ToString() + "," + row.ToString() + ")     Value = " + this.rainfallMap.GetMapData(col, row).ToString();
                 }
             }
         }

@@ -277,9 +277,9 @@ namespace ObviLio
 				// Check to see if the user is just selecting one that has already been entered
 				for(int i=0;i<comboBoxParamSetName.Items.Count;++i)
 				{
-					string temp = (string)comboBoxParamSetName.Items[i];
-					temp = temp.Trim();
-					if(text == temp)
+					string itemText = (string)comboBoxParamSetName.Items[i];
+					itemText = itemText.Trim();
+					if(text == itemText)
 					{
 						// Matching is on trimmed text, so a name that differs only by leading or
 						// trailing spaces is never created twice.
@@ -746,21 +746,21 @@ namespace ObviLio
 
 					// Coordinate.X and Coordinate.Y pick a tile cell in the char set bitmap,
 					// scaled by the tile width and height.
-					int top = coordColor.Coordinate.X*tileWidth;
-					int left = coordColor.Coordinate.Y*tileHeight;
+					int srcX = coordColor.Coordinate.X*tileWidth;
+					int srcY = coordColor.Coordinate.Y*tileHeight;
 					for(int i=0;i<tileWidth;++i)
 					{
 						for(int j=0;j<tileHeight;++j)
 						{
-							Color c = src.GetPixel(top+i,left+j);
+							Color pixel = src.GetPixel(srcX+i,srcY+j);
 							// Char set pixels are mapped by colour: R=255 with G=0 becomes black,
 							// any other R=255 takes the tile's foreground, and everything else
 							// takes the background.
-							if(c.R == 255 && c.G == 0)
+							if(pixel.R == 255 && pixel.G == 0)
 							{
 								dest.SetPixel(x*tileWidth+i,y*tileHeight+j,black);
 							}
-							else if(c.R == 255)
+							else if(pixel.R == 255)
 							{
 								dest.SetPixel(x*tileWidth+i,y*tileHeight+j,fore);
 							}
@@ -832,11 +832,11 @@ namespace ObviLio
 			{
 				factor = 4;
 			}
-			Bitmap temp = new Bitmap(
+			Bitmap scaledBitmap = new Bitmap(
 				biomeBitmap.Width/factor,
 				biomeBitmap.Height/factor);
-			Graphics graphics = Graphics.FromImage(temp);
-			Rectangle destRect = new Rectangle(0,0,temp.Width,temp.Height);
+			Graphics graphics = Graphics.FromImage(scaledBitmap);
+			Rectangle destRect = new Rectangle(0,0,scaledBitmap.Width,scaledBitmap.Height);
 			Rectangle srcRect = new Rectangle(0,0,biomeBitmap.Width,biomeBitmap.Height);
 			graphics.DrawImage(biomeBitmap,destRect,srcRect,GraphicsUnit.Pixel);
 			graphics.Dispose();
@@ -844,7 +844,7 @@ namespace ObviLio
 			{
 				this.picBoxBiomeMap.Image.Dispose();
 			}
-			this.picBoxBiomeMap.Image = temp;
+			this.picBoxBiomeMap.Image = scaledBitmap;
 		}
 
 		private void picBoxBiomeMap_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -1116,8 +1116,7 @@ namespace ObviLio
 		{
 			int percent = this.miniTrackbarSeaLevel.Value;
 			this.finalElevationMap.SeaLevelPercent = (double)percent/100;
-			string text = "%" + percent.ToString();
-			this.labelSeaLevel.Text = text;
+			this.labelSeaLevel.Text = "%" + percent.ToString();
 
 			// Sea level may not exceed tree line. Raising the tree line bar fires its own handler,
 			// which recombines, so this call returns to avoid doing it twice.
@@ -1141,8 +1140,7 @@ namespace ObviLio
 		{
 			int percent = this.miniTrackbarTreeLine.Value;
 			this.finalElevationMap.TreeLinePercent = (double)percent/100;
-			string text = "%" + percent.ToString();
-			this.labelTreeLine.Text = text;
+			this.labelTreeLine.Text = "%" + percent.ToString();
 
 			// This mirrors the sea level rule: the sea level bar is lowered, and its handler then
 			// does the recombine.

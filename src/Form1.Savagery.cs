@@ -307,8 +307,7 @@ namespace ObviLio
                     }
 
 
-                    double val = savageryMap.GetMapData( xLoc, yLoc );
-                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + val.ToString();
+                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + savageryMap.GetMapData( xLoc, yLoc ).ToString();
                 }
             }
         }

@@ -105,10 +105,10 @@ namespace ObviLio
         /// </summary>
         private void buttonTempNormalize_Click( object sender, EventArgs e )
         {
-            double t = ( temperatureMap.ScorchingPercent - temperatureMap.FreezingPercent ) / 4.0;
-            temperatureMap.TemperatePercent = temperatureMap.FreezingPercent + t;
-            temperatureMap.WarmPercent = temperatureMap.FreezingPercent + t * 2.0;
-            temperatureMap.HotPercent = temperatureMap.FreezingPercent + t * 3.0;
+            double step = ( temperatureMap.ScorchingPercent - temperatureMap.FreezingPercent ) / 4.0;
+            temperatureMap.TemperatePercent = temperatureMap.FreezingPercent + step;
+            temperatureMap.WarmPercent = temperatureMap.FreezingPercent + step * 2.0;
+            temperatureMap.HotPercent = temperatureMap.FreezingPercent + step * 3.0;
             // The percents are written straight to the map first. The trackbars are then synced
             // from them, and their change events may recombine and redraw.
             ResetTemperatureTrackbars();
@@ -254,8 +254,7 @@ namespace ObviLio
                     }
 
 
-                    double val = temperatureMap.GetMapData( xLoc, yLoc );
-                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + val.ToString();
+                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + temperatureMap.GetMapData( xLoc, yLoc ).ToString();
                 }
             }
         }
@@ -671,8 +670,7 @@ namespace ObviLio
                     }
 
 
-                    double val = drainageMap.GetMapData( xLoc, yLoc );
-                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + val.ToString();
+                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + drainageMap.GetMapData( xLoc, yLoc ).ToString();
                 }
             }
         }
@@ -897,7 +895,7 @@ namespace ObviLio
         /// </summary>
         private void numericUpDownVolcanoThresh_ValueChanged( object sender, EventArgs e )
         {
-            volcanismMap.VolcanoPercent = (double)(double)numericUpDownVolcanoThresh.Value * 1.0E-2;
+            volcanismMap.VolcanoPercent = (double)numericUpDownVolcanoThresh.Value * 1.0E-2;
             miniTrackbarVolcanoThresh.Value = (int)numericUpDownVolcanoThresh.Value;
             if ( volcanismMap.VolcanoPercent < volcanismMap.IgneousPercent )
             {
@@ -1064,8 +1062,7 @@ namespace ObviLio
                     }
 
 
-                    double val = volcanismMap.GetMapData( xLoc, yLoc );
-                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + val.ToString();
+                    toolStripStatusLabel1.Text = "(" + xLoc.ToString() + "," + yLoc.ToString() + ")     Value = " + volcanismMap.GetMapData( xLoc, yLoc ).ToString();
                 }
             }
         }

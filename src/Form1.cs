@@ -84,10 +84,10 @@ namespace ObviLio
             worldGenFileManager.CurrentParamSet.usingDrainMap = true;
             worldGenFileManager.CurrentParamSet.usingVolcMap = true;
             worldGenFileManager.CurrentParamSet.usingSavMap = true;
-            Assembly a = Assembly.GetExecutingAssembly();
-            Stream curStream = a.GetManifestResourceStream("ObviLio.ReticleSmall.cur");
+            Assembly assembly = Assembly.GetExecutingAssembly();
+            Stream curStream = assembly.GetManifestResourceStream("ObviLio.ReticleSmall.cur");
             reticleSmall = new Cursor(curStream);
-            curStream = a.GetManifestResourceStream("ObviLio.Reticle.cur");
+            curStream = assembly.GetManifestResourceStream("ObviLio.Reticle.cur");
             reticleLarge = new Cursor(curStream);
             brushSettings = new BrushSettings();
             brushSettings.BrushSize = 1;
@@ -124,7 +124,7 @@ namespace ObviLio
             picBoxTempNoise.Cursor = Cursors.NoMove2D;
             // Both gradient-centre buttons get a copy of the hand image, so neither needs the
             // stream, which is closed below.
-            Stream s = a.GetManifestResourceStream("ObviLio.Hand.bmp");
+            Stream s = assembly.GetManifestResourceStream("ObviLio.Hand.bmp");
             buttonTempGradCenter.Image = new Bitmap(Image.FromStream(s));
             buttonTempGradCenter.ImageAlign = ContentAlignment.TopLeft;
             settingGradCenter = false;
@@ -146,7 +146,7 @@ namespace ObviLio
             settingSavGradCenter = false;
             picBoxSavNoise.Cursor = Cursors.NoMove2D;
             artFileName = "";
-            s = a.GetManifestResourceStream("ObviLio.Syvotec_square_16x16.bmp");
+            s = assembly.GetManifestResourceStream("ObviLio.Syvotec_square_16x16.bmp");
             PrepareCharacterSet((Bitmap)Image.FromStream(s));
             textBoxCharSetName.Text = artFileName;
             autoSaveTimer = new System.Windows.Forms.Timer();
@@ -157,9 +157,9 @@ namespace ObviLio
             // above stay in effect.
             try
             {
-                FileStream s2 = new FileStream(settingsFileName, FileMode.Open);
-                LoadUISettings(s2);
-                s2.Close();
+                FileStream settingsStream = new FileStream(settingsFileName, FileMode.Open);
+                LoadUISettings(settingsStream);
+                settingsStream.Close();
             }
             catch
             {
