@@ -57,18 +57,18 @@ namespace ObviLio
         {
             // Draws 0 or 1 once per call, so both glyphs of a two-glyph tile appear about equally
             // often across the map.
-            int i = randGen.Next(2);
+            int glyphSlot = randGen.Next(2);
             if (elevation < 100)
             {
                 if (temperature < 0)
                 {
                     // Below 100, temperature under 0 turns the cell to glacier ice.
-                    return tileDefs[DFMapTiles.Glacier].CoordColorList[i];
+                    return tileDefs[DFMapTiles.Glacier].CoordColorList[glyphSlot];
                 }
                 else
                 {
                     // Sea, lake and mountain tiles have only one glyph, so they use slot 0; using
-                    // i here would throw when i is 1.
+                    // glyphSlot here would throw when glyphSlot is 1.
                     return tileDefs[DFMapTiles.SeaWater].CoordColorList[0];
                 }
             }
@@ -78,7 +78,7 @@ namespace ObviLio
                 // before the rainfall bands.
                 if (temperature < -5)
                 {
-                    return tileDefs[DFMapTiles.Tundra].CoordColorList[i];
+                    return tileDefs[DFMapTiles.Tundra].CoordColorList[glyphSlot];
                 }
 
                 // Rainfall bands are below 10, 10..19, 20..32, 33..65, 66..87 and 88 or more;
@@ -89,19 +89,19 @@ namespace ObviLio
                     // 33..49 rocky, 50..65 badlands A, 66 and up badlands B.
                     if (drainage < 33)
                     {
-                        return tileDefs[DFMapTiles.SandDesert].CoordColorList[i];
+                        return tileDefs[DFMapTiles.SandDesert].CoordColorList[glyphSlot];
                     }
                     else if (drainage < 50)
                     {
-                        return tileDefs[DFMapTiles.RockyWasteland].CoordColorList[i];
+                        return tileDefs[DFMapTiles.RockyWasteland].CoordColorList[glyphSlot];
                     }
                     else if (drainage < 66)
                     {
-                        return tileDefs[DFMapTiles.BadlandsA].CoordColorList[i];
+                        return tileDefs[DFMapTiles.BadlandsA].CoordColorList[glyphSlot];
                     }
                     else
                     {
-                        return tileDefs[DFMapTiles.BadlandsB].CoordColorList[i];
+                        return tileDefs[DFMapTiles.BadlandsB].CoordColorList[glyphSlot];
                     }
                 }
                 else if (rainfall < 20)
@@ -112,22 +112,22 @@ namespace ObviLio
                         // the temperate tile.
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotGrassland].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotGrassland].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Grassland].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Grassland].CoordColorList[glyphSlot];
                         }
                     }
                     else
                     {
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotHills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotHills].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Hills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Hills].CoordColorList[glyphSlot];
                         }
                     }
                 }
@@ -137,22 +137,22 @@ namespace ObviLio
                     {
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotSavanna].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotSavanna].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Savanna].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Savanna].CoordColorList[glyphSlot];
                         }
                     }
                     else
                     {
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotHills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotHills].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Hills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Hills].CoordColorList[glyphSlot];
                         }
                     }
                 }
@@ -162,28 +162,28 @@ namespace ObviLio
                     // bands.
                     if (drainage < 33)
                     {
-                        return tileDefs[DFMapTiles.Marsh].CoordColorList[i];
+                        return tileDefs[DFMapTiles.Marsh].CoordColorList[glyphSlot];
                     }
                     else if (drainage < 50)
                     {
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotShrubland].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotShrubland].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Shrubland].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Shrubland].CoordColorList[glyphSlot];
                         }
                     }
                     else
                     {
                         if (temperature > 74)
                         {
-                            return tileDefs[DFMapTiles.HotHills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.HotHills].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.Hills].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Hills].CoordColorList[glyphSlot];
                         }
                     }
                 }
@@ -191,18 +191,18 @@ namespace ObviLio
                 {
                     if (drainage < 33)
                     {
-                        return tileDefs[DFMapTiles.Swamp].CoordColorList[i];
+                        return tileDefs[DFMapTiles.Swamp].CoordColorList[glyphSlot];
                     }
                     else
                     {
                         // Savagery of 66 or more gives the savage variant of forest or jungle.
                         if (savagery < 66)
                         {
-                            return tileDefs[DFMapTiles.Forest].CoordColorList[i];
+                            return tileDefs[DFMapTiles.Forest].CoordColorList[glyphSlot];
                         }
                         else
                         {
-                            return tileDefs[DFMapTiles.SavageForest].CoordColorList[i];
+                            return tileDefs[DFMapTiles.SavageForest].CoordColorList[glyphSlot];
                         }
                     }
                 }
@@ -210,7 +210,7 @@ namespace ObviLio
                 {
                     if (drainage < 33)
                     {
-                        return tileDefs[DFMapTiles.Swamp].CoordColorList[i];
+                        return tileDefs[DFMapTiles.Swamp].CoordColorList[glyphSlot];
                     }
                     else
                     {
@@ -220,22 +220,22 @@ namespace ObviLio
                         {
                             if (temperature > 74)
                             {
-                                return tileDefs[DFMapTiles.Jungle].CoordColorList[i];
+                                return tileDefs[DFMapTiles.Jungle].CoordColorList[glyphSlot];
                             }
                             else
                             {
-                                return tileDefs[DFMapTiles.Forest].CoordColorList[i];
+                                return tileDefs[DFMapTiles.Forest].CoordColorList[glyphSlot];
                             }
                         }
                         else
                         {
                             if (temperature > 74)
                             {
-                                return tileDefs[DFMapTiles.SavageJungle].CoordColorList[i];
+                                return tileDefs[DFMapTiles.SavageJungle].CoordColorList[glyphSlot];
                             }
                             else
                             {
-                                return tileDefs[DFMapTiles.SavageForest].CoordColorList[i];
+                                return tileDefs[DFMapTiles.SavageForest].CoordColorList[glyphSlot];
                             }
                         }
                     }

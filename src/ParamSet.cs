@@ -68,8 +68,7 @@ namespace ObviLio
 
       for (int i = 0; i < wgTagList.Count; i++)
       {
-        ParamTag pTag = new ParamTag(wgTagList[i].ArgumentList);
-        tags.Add(pTag);
+        tags.Add(new ParamTag(wgTagList[i].ArgumentList));
       }
     }
 
@@ -116,10 +115,9 @@ namespace ObviLio
       // Skips the tag name and the colon that follows it.
       index += tag.Length + 1;
 
-      int index2 = line.IndexOfAny(new char[] { ':', ']' }, index);
-      int len = index2 - index;
-      string sub = line.Substring(index, len);
-      title = sub;
+      int fieldEnd = line.IndexOfAny(new char[] { ':', ']' }, index);
+      int len = fieldEnd - index;
+      title = line.Substring(index, len);
     }
 
     /// <summary>
@@ -135,11 +133,10 @@ namespace ObviLio
 
       while (index < line.Length)
       {
-        int index2 = line.IndexOfAny(new char[] { ':', ']' }, index);
-        int len = index2 - index;
-        string sub = line.Substring(index, len);
-        strList.Add(sub);
-        index = index2 + 1;
+        int fieldEnd = line.IndexOfAny(new char[] { ':', ']' }, index);
+        int len = fieldEnd - index;
+        strList.Add(line.Substring(index, len));
+        index = fieldEnd + 1;
       }
 
       sizeX = int.Parse(strList[0]);

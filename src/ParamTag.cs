@@ -31,8 +31,7 @@ namespace ObviLio
       used = false;
       for (int i = 0; i < wgArgs.Count; i++)
       {
-        ParamArg pArg = new ParamArg(wgArgs[i].ControlType);
-        args.Add(pArg);
+        args.Add(new ParamArg(wgArgs[i].ControlType));
       }
     }
 
@@ -83,11 +82,10 @@ namespace ObviLio
 
       while (index < line.Length)
       {
-        int index2 = line.IndexOfAny(new char[] { ':', ']' }, index);
-        int len = index2 - index;
-        string sub = line.Substring(index, len);
-        strList.Add(sub);
-        index = index2 + 1;
+        int fieldEnd = line.IndexOfAny(new char[] { ':', ']' }, index);
+        int len = fieldEnd - index;
+        strList.Add(line.Substring(index, len));
+        index = fieldEnd + 1;
       }
       return strList;
     }

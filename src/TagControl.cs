@@ -77,22 +77,22 @@ namespace ObviLio
             }
 
             //add argument controls
-            int count = 1;
+            int row = 1;
 
             // A single argument sits beside the label at y 0, so neither an extra row nor padding
             // is needed.
             if (fileManager.Tags[tagIndex].ArgumentList.Count == 1)
             {
-                count = 0;
+                row = 0;
             }
 
             for(int i = 0; i < fileManager.Tags[tagIndex].ArgumentList.Count; i ++)
             {
                 ArgumentControl arg = new ArgumentControl(fileManager, tagIndex,i, toolTip);
-                arg.Location = new System.Drawing.Point(indent, argHeight * count);
+                arg.Location = new System.Drawing.Point(indent, argHeight * row);
                 this.Controls.Add(arg);
                 args.Add(arg);
-                count++;
+                row++;
             }
 
             int panelPadding = argHeight;
@@ -252,9 +252,9 @@ namespace ObviLio
                     comboBox.Size = new System.Drawing.Size(125,24);
                     comboBox.Visible = true;
                     comboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-                    foreach (ListBoxItem Item in fileManager.Tags[tagIndex].ArgumentList[argIndex].ItemList)
+                    foreach (ListBoxItem item in fileManager.Tags[tagIndex].ArgumentList[argIndex].ItemList)
                     {
-                        comboBox.Items.Add(Item.Text);
+                        comboBox.Items.Add(item.Text);
                     }
                     this.Controls.Add(comboBox);
                     toolTip.SetToolTip(comboBox, fileManager.Tags[tagIndex].ArgumentList[argIndex].ToolTipText);

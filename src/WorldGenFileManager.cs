@@ -169,11 +169,11 @@ namespace ObviLio
                             name = argChildren[0].FirstChild.Value;
                         }
 
-                        string ttt = "";
+                        string toolTipText = "";
 
                         if (argChildren[1].FirstChild != null)
                         {
-                            ttt = argChildren[1].FirstChild.Value;
+                            toolTipText = argChildren[1].FirstChild.Value;
                         }
 
                         // The element name of the third child selects the control type, so it must
@@ -182,7 +182,7 @@ namespace ObviLio
 
                         ControlType conType = (ControlType)Enum.Parse(typeof(ControlType), control);
 
-                        WorldGenArgument args = new WorldGenArgument(name, ttt, conType);
+                        WorldGenArgument argument = new WorldGenArgument(name, toolTipText, conType);
 
                         switch (conType)
                         {
@@ -191,20 +191,19 @@ namespace ObviLio
 
                                 foreach (XmlNode itemNode in listItems)
                                 {
-                                    XmlNode itemVal = itemNode.Attributes[0];
-                                    string val = itemVal.Value;
-                                    string item = itemNode.FirstChild.Value;
+                                    string itemText = itemNode.Attributes[0].Value;
+                                    string itemValue = itemNode.FirstChild.Value;
 
-                                    ListBoxItem lbItem = new ListBoxItem(val, item);
-                                    args.ItemList.Add(lbItem);
+                                    ListBoxItem lbItem = new ListBoxItem(itemText, itemValue);
+                                    argument.ItemList.Add(lbItem);
                                 }
 
                                 break;
                             case ControlType.numericControl:
                                 XmlNodeList minMax = argChildren[2].SelectNodes("./*");
 
-                                args.Min = decimal.Parse(minMax[0].FirstChild.Value);
-                                args.Max = decimal.Parse(minMax[1].FirstChild.Value);
+                                argument.Min = decimal.Parse(minMax[0].FirstChild.Value);
+                                argument.Max = decimal.Parse(minMax[1].FirstChild.Value);
                                 break;
                             case ControlType.textBoxControl:
                                 break;
@@ -212,7 +211,7 @@ namespace ObviLio
                                 break;
                         }
 
-                        wgTag.ArgumentList.Add(args);
+                        wgTag.ArgumentList.Add(argument);
                 }
 
                 wgTags.Add(wgTag);
