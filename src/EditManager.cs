@@ -181,9 +181,8 @@ namespace ObviLio
             {
                 MapEdit edit = undoStack.ElementAt(i);
 
-                double altitude = edit.Altitude;
                 double weight = edit.GetWeight(x, y);
-                input = (input * (1 - weight)) + (altitude * weight);
+                input = (input * (1 - weight)) + (edit.Altitude * weight);
             }
             return input;
         }

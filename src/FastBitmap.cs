@@ -98,12 +98,12 @@ namespace ObviLio
 
 			// Fast path assumes 32bpp ARGB, so each pixel is 4 bytes in B,G,R,A order; Stride is
 			// used for rows because it can exceed width*4.
-			byte* pSource = (byte *)data.Scan0.ToPointer() + y * data.Stride + x*4;
+			byte* pTarget = (byte *)data.Scan0.ToPointer() + y * data.Stride + x*4;
 
-		  *(pSource) = color.B; 			  
-		  *(pSource + 1) = color.G; 
-		  *(pSource + 2) = color.R;
-		  *(pSource + 3) = color.A;
+		  *(pTarget) = color.B; 			  
+		  *(pTarget + 1) = color.G; 
+		  *(pTarget + 2) = color.R;
+		  *(pTarget + 3) = color.A;
 
 		}
 

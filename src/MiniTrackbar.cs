@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace ObviLio {
 	public class MiniTrackbar : UserControl {
 		
-		private const int clueLength = 10;
+		private const int trackMargin = 10;
 		
 		private int tickFrequency;
 		private int maximum;
@@ -49,8 +49,8 @@ namespace ObviLio {
 		public int Value {
 			get { return this.trackValue; }
 			set {
-				bool valPossible = false;
-				if (this.trackValue != value) { valPossible = true; }
+				bool changed = false;
+				if (this.trackValue != value) { changed = true; }
 				this.trackValue = value;
 				
 				if (this.trackValue > this.maximum) {
@@ -59,7 +59,7 @@ namespace ObviLio {
 					this.trackValue = 0;
 				}
 				this.Invalidate();
-				if (valPossible && this.eventAllowed && this.ValueChanged != null) {
+				if (changed && this.eventAllowed && this.ValueChanged != null) {
 					this.ValueChanged(this, new EventArgs());
 				}
 			}
@@ -101,14 +101,14 @@ namespace ObviLio {
 			
 			if (this.orientation == Orientation.Horizontal) {
 				center = this.Height / 2;
-				firstPlace = clueLength;
-				secondPlace = this.Width-clueLength;
+				firstPlace = trackMargin;
+				secondPlace = this.Width-trackMargin;
 				lineStart = new Point(firstPlace, center);
 				lineEnd = new Point(secondPlace, center);
 			} else {
 				center = this.Width / 2;
-				firstPlace = this.Height - clueLength;
-				secondPlace = clueLength;
+				firstPlace = this.Height - trackMargin;
+				secondPlace = trackMargin;
 				lineStart = new Point(center, firstPlace);
 				lineEnd = new Point(center, secondPlace);
 			}
@@ -194,11 +194,11 @@ namespace ObviLio {
 				if (e.Button == MouseButtons.Left) {
 					this.eventAllowed = false;
 					if (this.orientation == Orientation.Horizontal) {
-						double percent = (e.Location.X + -clueLength)/(double)(this.Width-(clueLength*2));
+						double percent = (e.Location.X + -trackMargin)/(double)(this.Width-(trackMargin*2));
 						this.Value = (int)(percent*this.maximum);
 						this.Invalidate();
 					} else {
-						double percent = ((this.Height-(clueLength*2))-(e.Location.Y + -clueLength))/(double)(this.Height-(clueLength*2));
+						double percent = ((this.Height-(trackMargin*2))-(e.Location.Y + -trackMargin))/(double)(this.Height-(trackMargin*2));
 						this.Value = (int)(percent*this.maximum);
 						this.Invalidate();
 					}
@@ -212,11 +212,11 @@ namespace ObviLio {
 			if (this.focusRect.Contains(e.Location) && e.Button == MouseButtons.Left) {
 				this.eventAllowed = false;
 				if (this.orientation == Orientation.Horizontal) {
-					double percent = (e.Location.X + -clueLength)/(double)(this.Width-(clueLength*2));
+					double percent = (e.Location.X + -trackMargin)/(double)(this.Width-(trackMargin*2));
 					this.Value = (int)(percent*this.maximum);
 					this.Invalidate();
 				} else {
-					double percent = ((this.Height-(clueLength*2))-(e.Location.Y + -clueLength))/(double)(this.Height-(clueLength*2));
+					double percent = ((this.Height-(trackMargin*2))-(e.Location.Y + -trackMargin))/(double)(this.Height-(trackMargin*2));
 					this.Value = (int)(percent*this.maximum);
 					this.Invalidate();
 				}
@@ -232,24 +232,24 @@ namespace ObviLio {
 		}
 		
 		protected override void OnKeyDown(KeyEventArgs e) {
-			bool input = false;
+			bool handled = false;
 			
 			this.eventAllowed = false;
 			if (e.KeyCode == Keys.Right || e.KeyCode == Keys.NumPad6 ||
 			    e.KeyCode == Keys.Up || e.KeyCode == Keys.NumPad8) {
 				this.Value += 1;
-				input = true;
+				handled = true;
 				this.Invalidate();
 			}
 			if (e.KeyCode == Keys.Left || e.KeyCode == Keys.NumPad4 ||
 			    e.KeyCode == Keys.Down || e.KeyCode == Keys.NumPad2) {
 				this.Value += -1;
-				input = true;
+				handled = true;
 				this.Invalidate();
 			}
 			this.eventAllowed = true;
 			
-			if (!input) {
+			if (!handled) {
 				base.OnKeyDown(e);
 			}
 		}

@@ -39,12 +39,12 @@ namespace ObviLio
     /// </summary>
     public static double Angle(Vector vec1, Vector vec2)
     {
-      double top = Dot(vec1, vec2);
-      double term1 = Math.Sqrt((vec1.X * vec1.X) + (vec1.Y * vec1.Y));
+      double dot = Dot(vec1, vec2);
+      double length1 = Math.Sqrt((vec1.X * vec1.X) + (vec1.Y * vec1.Y));
 
-      double term2 = Math.Sqrt((vec2.X * vec2.X) + (vec2.Y * vec2.Y));
+      double length2 = Math.Sqrt((vec2.X * vec2.X) + (vec2.Y * vec2.Y));
 
-      double angle = Math.Acos(top / (term1 * term2));
+      double angle = Math.Acos(dot / (length1 * length2));
 
       if (vec2.Y > 0)
         angle = -angle;
